@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Text.RegularExpressions;
 
-namespace IXRIRA
+namespace KP
 {
     public partial class Form3 : Form        // 設定 画面
     {

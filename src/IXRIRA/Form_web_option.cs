@@ -4,7 +4,7 @@
 using System;
 using System.Windows.Forms;
 
-namespace IXRIRA
+namespace KP
 {
         public partial class Form_web_option : Form
         {

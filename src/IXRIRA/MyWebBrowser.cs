@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
-namespace IXRIRA
+namespace KP
 {
 	/// <summary>
 	/// WebBrowser that acts on mouse input reported through WM_PARENTNOTIFY; back, forward, and

@@ -1,4 +1,4 @@
-namespace IXRIRA {
+namespace KP {
     /// <summary>
     /// Holds an id with a position and size.
     /// </summary>

@@ -315,6 +315,8 @@ namespace KP
 		}
 		
 		void Form1_Load(object sender, EventArgs e) {
+			// Mono raises Load again when Hide2() recreates the handle; the work is done once.
+			if(form2s==this) return;
 			// Index 0 is the program path and is skipped.
 			for(int i=1; i<Environment.GetCommandLineArgs().Length; i++){
 				string arg = Environment.GetCommandLineArgs()[i];
@@ -411,9 +413,9 @@ namespace KP
 		void Hide2(){	//Form1：タスクバーに出すのは、form2_model のみ
 			// The form is moved off screen instead of hidden, so it keeps its handle and stays the
 			// owner of every note window.
+			this.ShowInTaskbar= false;	//ここでさせないと、一瞬ダイアログが表示される
 			this.Top  = -10000;
 			this.Left = -10000;
-			this.ShowInTaskbar= false;	//ここでさせないと、一瞬ダイアログが表示される
 		}
 		//ショー２、ダイアログ見せる
 		void Show2(){

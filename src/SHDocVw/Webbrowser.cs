@@ -25,6 +25,33 @@ namespace SHDocVw
 		//     Deprecated. Not supported.
 		OLECMDEXECOPT_SHOWHELP = 3,
 	}
+	/// <summary>
+	/// Command numbers are passed unchanged to ExecWB; 63 is the optical zoom.
+	/// </summary>
+	[TypeIdentifier("eab22ac0-30c1-11cf-a7eb-0000c05bae0b", "SHDocVw.OLECMDID")]
+	public enum OLECMDID
+	{
+		OLECMDID_OPTICAL_ZOOM = 63,
+	}
+	[ComImport]
+	[Guid("EAB22AC1-30C1-11CF-A7EB-0000C05BAE0B")]
+	[TypeIdentifier]
+	public interface IWebBrowser
+	{
+	}
+	[ComImport]
+	[Guid("0002DF05-0000-0000-C000-000000000046")]
+	[TypeIdentifier]
+	public interface IWebBrowserApp : IWebBrowser
+	{
+	}
+	[ComImport]
+	[Guid("D30C1661-CDAF-11D0-8A3E-00C04FC9E26E")]
+	[TypeIdentifier]
+	[CoClass(typeof(object))]
+	public interface WebBrowser : IWebBrowser2
+	{
+	}
 	[ComImport]
 	[Guid("D30C1661-CDAF-11D0-8A3E-00C04FC9E26E")]
 	[TypeIdentifier]
