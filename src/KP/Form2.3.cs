@@ -901,8 +901,8 @@ namespace KP
             // Assumes SourceControl is not null when the menu opens, or Name throws.
             menuItem_icon.Text = (this != Form1.form2_model && (contextMenu1.SourceControl.Name == "label_ie" || app == "")) ? "アイコン化(&Q)  Wclick" : "アイコン化(&Q)";
             // ペーストができる時だけ、該当メニュー項目を使用可能
-            System.Windows.Forms.IDataObject data = System.Windows.Forms.Clipboard.GetDataObject();
-            // GetDataObject can return null, and GetDataPresent would then throw.
+            // GetDataObject returns null for an empty clipboard under Mono; an empty DataObject stands in.
+            System.Windows.Forms.IDataObject data = System.Windows.Forms.Clipboard.GetDataObject() ?? new System.Windows.Forms.DataObject();
             menuItem_clip_text.Enabled = data.GetDataPresent(System.Windows.Forms.DataFormats.Text);
             menuItem_clip_image.Enabled = data.GetDataPresent(System.Windows.Forms.DataFormats.Bitmap);
 
