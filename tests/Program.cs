@@ -22,6 +22,7 @@ namespace KP.Tests
 			Form1.ini_file = Path.Combine(Path.GetTempPath(), "KP_test.ini");
 			File.Delete(Form1.ini_file);
 			form1 = new Form1();
+			IntPtr handle = form1.Handle;
 			call(form1, "Form1_Load", null, EventArgs.Empty);
 			// The one-second tick that loads KP.ini and saves it is left out of the tests.
 			field<System.Windows.Forms.Timer>(form1, "timer1").Stop();

@@ -959,16 +959,16 @@ namespace KP
 					if (app == "?script")
 					{
 						// Only one script runs at a time. A request made while a script is busy is
-						// dropped.
+						// dropped. The script runs from the UI thread's message loop (its waits pump
+						// with DoEvents), as Mono's windows can't be driven from a second thread.
 						if (!this.script_busy)
 						{
 							this.script_busy = true;
-							Thread thread = new Thread(new ParameterizedThreadStart(this.script_exe));
-							thread.Start(new string[]
+							Form1.form2s.BeginInvoke(new ParameterizedThreadStart(this.script_exe), new object[] { new string[]
 							{
 								app_arg,
 								app_win
-							});
+							} });
 						}
 						return;
 					}

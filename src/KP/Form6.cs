@@ -32,11 +32,12 @@ namespace KP
 			// 
 			// textBox1
 			// 
-			this.textBox1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.textBox1.Multiline = true;
+			this.textBox1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.textBox1.Name = "textBox1";
 			this.textBox1.ReadOnly = true;
 			this.textBox1.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+			this.textBox1.Size = new System.Drawing.Size(320, 240);
 			this.textBox1.TabIndex = 0;
 			// 
 			// pictureBox1
