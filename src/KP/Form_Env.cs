@@ -483,12 +483,12 @@ namespace KP
 			this.tabControl1.Location = new System.Drawing.Point(8, 8);
 			this.tabControl1.Name = "tabControl1";
 			this.tabControl1.SelectedIndex = 0;
-			this.tabControl1.Size = new System.Drawing.Size(352, 232);
+			this.tabControl1.Size = new System.Drawing.Size(352, 272);
 			this.tabControl1.TabIndex = 0;
 			// 
 			// button_OK
 			// 
-			this.button_OK.Location = new System.Drawing.Point(192, 248);
+			this.button_OK.Location = new System.Drawing.Point(192, 288);
 			this.button_OK.Name = "button_OK";
 			this.button_OK.Size = new System.Drawing.Size(80, 23);
 			this.button_OK.TabIndex = 1;
@@ -498,7 +498,7 @@ namespace KP
 			// button_cancel
 			// 
 			this.button_cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.button_cancel.Location = new System.Drawing.Point(280, 248);
+			this.button_cancel.Location = new System.Drawing.Point(280, 288);
 			this.button_cancel.Name = "button_cancel";
 			this.button_cancel.Size = new System.Drawing.Size(80, 23);
 			this.button_cancel.TabIndex = 2;
@@ -510,7 +510,7 @@ namespace KP
 			this.AcceptButton = this.button_OK;
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 12);
 			this.CancelButton = this.button_cancel;
-			this.ClientSize = new System.Drawing.Size(368, 280);
+			this.ClientSize = new System.Drawing.Size(368, 320);
 			this.Controls.Add(this.tabControl1);
 			this.Controls.Add(this.button_OK);
 			this.Controls.Add(this.button_cancel);
