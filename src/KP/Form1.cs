@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.IO;
 using System.Text;
 using System.ComponentModel;
@@ -497,7 +498,7 @@ namespace KP
 		void resume_win(string file_name){
 			// All current windows are disposed before the file is checked, so a missing file
 			// leaves no windows.
-			foreach(Form2 form in form2s.OwnedForms){
+			foreach(Form2 form in form2s.OwnedForms.OfType<Form2>()){
 				form.Dispose();
 			}
 			if(!File.Exists(file_name)){
@@ -1195,7 +1196,7 @@ namespace KP
 			// The model is written before the owned windows, and make_win reads blocks in file
 			// order.
 			sw.Write(get_form2_data(form2_model));
-			foreach(Form2 form in form2s.OwnedForms){
+			foreach(Form2 form in form2s.OwnedForms.OfType<Form2>()){
 				sw.Write(get_form2_data(form));
 			}
    		sw.Close();
@@ -1573,7 +1574,7 @@ namespace KP
 				win_num_new = 0;
 				// The list is copied, and the model is added, because windows are disposed inside
 				// the loop, which would change OwnedForms while it is being walked.
-				ArrayList list = new ArrayList(form2s.OwnedForms);
+				ArrayList list = new ArrayList(form2s.OwnedForms.OfType<Form2>().ToArray());
 				list.Add(form2_model);
 				foreach(Form2 form in list){
 					// A zero timeout means a window whose mutex is held elsewhere is skipped this
@@ -1589,7 +1590,7 @@ namespace KP
 								}
 								// Focus moves to another visible window before disposal, so
 								// activation does not fall to an unrelated application.
-								foreach(Form2 form2 in form2s.OwnedForms){
+								foreach(Form2 form2 in form2s.OwnedForms.OfType<Form2>()){
 									if(form2!=form && form2.Visible){
 										form2.Focus();
 										break;
@@ -1928,7 +1929,7 @@ namespace KP
 		//小窓一覧ダイアログ
 		//アクティブステータスクリアのため、ダイアログは「表示／非表示」で使わない
 		void menuItem_hide_Click(){
-			foreach(Form2 form in form2s.OwnedForms){
+			foreach(Form2 form in form2s.OwnedForms.OfType<Form2>()){
 				// hide toggles. Hiding affects every visible window, and showing again brings back
 				// only windows not marked hide_mode.
 				if (!hide){
@@ -1945,7 +1946,7 @@ namespace KP
 		}
 		
 		void menuItem_disclose_Click(){
-			foreach(Form2 form in form2s.OwnedForms){
+			foreach(Form2 form in form2s.OwnedForms.OfType<Form2>()){
 				// disclose toggles. It shows every window, and the next call hides only the
 				// hide_mode ones again.
 				if (!disclose){
@@ -2048,7 +2049,7 @@ namespace KP
 		}
 		private void notifyIcon1_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
 			if(e.Button == MouseButtons.Left){	//親を出すクリック
-				foreach(Form2 form in form2s.OwnedForms){
+				foreach(Form2 form in form2s.OwnedForms.OfType<Form2>()){
 					if(form.Visible){
 						form.Activate();
 						break;

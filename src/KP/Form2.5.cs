@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.IO;
 using System.Text;
 using System.Drawing;
@@ -22,7 +23,7 @@ namespace KP {
 
             // The scan first looks at whether any other window in the group is visible. In mode 0
             // the whole group is then toggled together based on that single state.
-            foreach (Form form in Form1.form2s.OwnedForms) {
+            foreach (Form form in Form1.form2s.OwnedForms.OfType<Form2>()) {
                 Form2 f = (Form2)form;
                 if (f.group_name == app_arg && f.Visible && f != this) {
                     old_status = true;
@@ -36,7 +37,7 @@ namespace KP {
                     hide_mode = old_status;
                     Visible = ! old_status;
                 } else {
-                    foreach (Form form in Form1.form2s.OwnedForms) {
+                    foreach (Form form in Form1.form2s.OwnedForms.OfType<Form2>()) {
                         Form2 f = (Form2)form;
                         if (f.group_name == app_arg && f != this) {
                             f.hide_mode = old_status;
@@ -61,7 +62,7 @@ namespace KP {
                 hide_mode = hide;
                 Visible = ! hide;
             } else {
-                foreach (Form form in Form1.form2s.OwnedForms) {
+                foreach (Form form in Form1.form2s.OwnedForms.OfType<Form2>()) {
                     Form2 f = (Form2)form;
                     if (f.group_name == app_arg && f != this) {
                         f.hide_mode = hide;
@@ -83,7 +84,7 @@ namespace KP {
                     erase_req_cap_file = true;
                 }
             } else {
-                foreach (Form form in Form1.form2s.OwnedForms) {
+                foreach (Form form in Form1.form2s.OwnedForms.OfType<Form2>()) {
                     Form2 f = (Form2)form;
                     if (f.group_name == app_arg && f != this) {
                         if (mode == 0) f.del_req = true;
@@ -359,7 +360,7 @@ namespace KP {
             hide_mode = ! hide_mode;
             Visible = ! hide_mode;
 
-            foreach (Form form in Form1.form2s.OwnedForms) {
+            foreach (Form form in Form1.form2s.OwnedForms.OfType<Form2>()) {
                 Form2 f = (Form2)form;
                 // Every show/hide window is told to refresh its marker, using mode 1 so that no
                 // visibility changes.

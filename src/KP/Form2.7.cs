@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Text;
@@ -67,7 +68,7 @@ namespace KP
         private void menuItem_sound_stop_Click(object sender, EventArgs e)
         {
             // Closes the sounds of every window owned by Form1.form2s, not only this one.
-            foreach (Form2 form2 in Form1.form2s.OwnedForms)
+            foreach (Form2 form2 in Form1.form2s.OwnedForms.OfType<Form2>())
             {
                 if (form2.sound_file_name != "")
                 {
@@ -134,7 +135,7 @@ namespace KP
         {
             bool result = false;
 
-            foreach (Form2 form2 in Form1.form2s.OwnedForms)
+            foreach (Form2 form2 in Form1.form2s.OwnedForms.OfType<Form2>())
             {
                 if (form2.sound_file_name != "")
                 {

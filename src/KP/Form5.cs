@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
@@ -126,7 +127,7 @@ namespace KP
 		private void Form5_Load(object sender, EventArgs e)
 		{
 			Form1.arrange_busy = true;
-			foreach (Form2 form in Form1.form2s.OwnedForms)
+			foreach (Form2 form in Form1.form2s.OwnedForms.OfType<Form2>())
 			{
 				if (!form.Visible || form.icon_mode) continue;
 				form.sel = false;
