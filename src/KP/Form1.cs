@@ -1827,7 +1827,7 @@ namespace KP
 				make_new_form2_screen(form2);
 			}
 			else if(type == "clipboard"){
-				make_new_form2_data(form2,(DataObject)Clipboard.GetDataObject());
+				make_new_form2_data(form2,(DataObject)(Clipboard.GetDataObject() ?? new DataObject()));
 			}
 			else if(type == "drop"){
 				make_new_form2_data(form2,drop_data);
