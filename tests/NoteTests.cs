@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using KP;
@@ -18,6 +20,28 @@ namespace KP.Tests
 			Form2 made = Form1.form2s.OwnedForms.OfType<Form2>().Except(before).Single();
 			Assert.True(made.Visible);
 			made.Dispose();
+		}
+
+		// A note with an image and no text takes the pointer moving over it.
+		[Fact]
+		public void image_note_without_text_takes_a_mouse_move()
+		{
+			string png = Path.GetTempFileName() + ".png";
+			using (Bitmap bm = new Bitmap(40, 30)) bm.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+			Program.start();
+			Form2 form2 = new Form2();
+			form2.image_file = png;
+			form2.Show();
+			Program.call(form2.label1, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 0));
+			Assert.Equal("", form2.label1.Text);
+			form2.Dispose();
+		}
+
+		// The program's own "not found" picture is found under the name its callers use.
+		[Fact]
+		public void not_found_picture_is_embedded()
+		{
+			using (Bitmap bm = new Bitmap(typeof(Form2), "KP.KP_image_not_found.png")) Assert.True(bm.Width > 0);
 		}
 	}
 }

@@ -199,6 +199,10 @@ namespace KP
             Regex linkReg = new Regex(@"(\S+\=)?(http[s]?://\S+|""http[s]?://.+?""|[a-zA-Z]\:\\.+?\.\w{1,6}([^\w\\\.]|$)|""[a-zA-Z]\:\\.+?"")", RegexOptions.Compiled); 
             label.Links.Clear();
             string s = label.Text;
+            // Mono's LinkLabel sorts its cleared list of links again only while it has text, and a
+            // mouse move over a label with no sorted list fails: a passing text lets it sort.
+            label.Text = " ";
+            label.Text = s;
             Match m;
             int k = 0;
             while ((m = linkReg.Match(s, k)).Success)
