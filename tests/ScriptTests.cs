@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using KP;
 using Xunit;
@@ -43,6 +44,20 @@ namespace KP.Tests
 			Assert.True(DateTime.Now - start < TimeSpan.FromSeconds(10));
 			Assert.DoesNotContain("size", console.textBox1.Text);
 			look.Dispose();
+			form2.Dispose();
+		}
+
+		// A script word may start with "/" (a path or a switch); "//" still starts a comment and "://" stays in a URL.
+		[Fact]
+		public void script_words_may_start_with_a_slash()
+		{
+			Form2 form2 = Program.note("");
+			object[] cmd = { "exe /usr/bin/touch /tmp/kp_script.txt // comment", null, null, null };
+			Program.call(form2, "get_cmd", cmd);
+			Assert.Equal(new object[] { "exe", "/usr/bin/touch", "/tmp/kp_script.txt" }, cmd.Skip(1));
+			cmd = new object[] { "open http://a/b /p", null, null, null };
+			Program.call(form2, "get_cmd", cmd);
+			Assert.Equal(new object[] { "open", "http://a/b", "/p" }, cmd.Skip(1));
 			form2.Dispose();
 		}
 	}

@@ -42,7 +42,7 @@ namespace KP.Tests
 			}
 		}
 
-		// ?Sound opens an existing sound file and plays it; a missing file does not open.
+		// ?Sound opens an existing sound file and plays it; a missing file does not open and leaves no sound.
 		[Fact]
 		public void sound_command_plays_an_existing_file_only()
 		{
@@ -55,6 +55,7 @@ namespace KP.Tests
 			form2.sound_close();
 			Assert.False(form2.sound_open(wav + ".missing"));
 			Assert.False(form2.sound_is_playing());
+			Assert.Equal("", form2.sound_file_name);
 			form2.Dispose();
 		}
 	}

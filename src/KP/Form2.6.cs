@@ -984,6 +984,8 @@ namespace KP
 						end1 = k-1;
 						k = len + 1;
 						break;
+					}else if (start1 < 0) {
+						start1 = k;
 					}
 				}else if (str[k] == ' ' ||str[k] == '　' ||str[k] == '\t' ||str[k] == '\r' ||str[k] == '\n') {
 					if (start1 >= 0 && mode == 0) {

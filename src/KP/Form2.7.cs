@@ -46,6 +46,7 @@ namespace KP
                 if (rc2 != 0)
                 {
                     result = false;
+                    sound_file_name = "";
                 }
             }
 
