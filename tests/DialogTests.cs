@@ -94,5 +94,19 @@ namespace KP.Tests
 			Assert.True(mail.IsDisposed);
 			form2.Dispose();
 		}
+
+		// 編集/設定: the 文書 tab's text box stays left of its colour and font buttons.
+		[Fact]
+		public void settings_dialog_keeps_its_layout()
+		{
+			Form2 form2 = Program.note("text");
+			Program.call(form2, "menuItem_edit_Click", null, null);
+			Form3 form3 = Program.open_form<Form3>();
+			Program.wait(() => false, 1);
+			Assert.True(Program.field<TextBox>(form3, "textBox1").Right < Program.field<Button>(form3, "button_back_color").Left);
+			Assert.True(Program.field<Button>(form3, "button_font").Right <= Program.field<TabControl>(form3, "tabControl1").Width);
+			form3.Close();
+			form2.Dispose();
+		}
 	}
 }

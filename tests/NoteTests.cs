@@ -43,5 +43,15 @@ namespace KP.Tests
 		{
 			using (Bitmap bm = new Bitmap(typeof(Form2), "KP.KP_image_not_found.png")) Assert.True(bm.Width > 0);
 		}
+
+		// A note fitted to its text is as tall as its label needs to draw every line.
+		[Fact]
+		public void fitted_note_shows_all_its_lines()
+		{
+			Form2 form2 = Program.note("L1\nL2\nL3\nL4");
+			form2.fit_text_win(0);
+			Assert.True(form2.Height >= form2.label1.PreferredHeight, form2.Height + " < " + form2.label1.PreferredHeight);
+			form2.Dispose();
+		}
 	}
 }

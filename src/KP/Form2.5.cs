@@ -118,10 +118,10 @@ namespace KP {
             } else {
                 label2.Text += "\n";
             }
-            // The width is clamped between 10 and the fit width limit. The height is one font line
-            // plus the margins, and at least 10.
+            // The width is clamped between 10 and the fit width limit. The height is one line, as
+            // the label's text engine draws it (see fit_text_win), plus the margins, and at least 10.
             Width = Math.Min(Math.Max(10, label2.PreferredWidth + margin * 2), W_limit);
-            Height = Math.Max(10, (int)Math.Ceiling(label1.Font.GetHeight()) + margin * 2);
+            Height = Math.Max(10, TextRenderer.MeasureText("X", label1.Font).Height + margin * 2);
             string s = label1.TextAlign.ToString();
             // The vertical part of the alignment is forced to the top while the horizontal part is
             // kept. For example, MiddleCenter becomes TopCenter.
@@ -139,6 +139,9 @@ namespace KP {
             int H_limit = Form1.fit_text_H_limit;
             label1.SuspendLayout();
             label2.Font = label1.Font;
+            // A line takes the height that the label's text engine needs to draw it: Mono draws
+            // only lines that fit whole, and they need more than the font's GetHeight.
+            int line_height = TextRenderer.MeasureText("X", label2.Font).Height;
             string ss = mode == 2 ? toolTip_text : label1.Text;
             foreach (string s00 in ss.Split('\n')) {
                 // For the show/hide command, the first line is measured with its "◇ " marker, so
@@ -150,11 +153,11 @@ namespace KP {
                 if (w <= 0) w = (int)Math.Ceiling(label2.Font.GetHeight()) * encoding.GetByteCount(s00) / 2;
                 width = Math.Max(width, w);
                 if (inhibit_auto_cr && mode != 2) {
-                    height += (int)Math.Ceiling(label2.Font.GetHeight());
+                    height += line_height;
                 } else {
                     // Lines wider than the limit are counted as wrapping, with 5% added. For
                     // example, w=900 with a limit of 400 gives ceil(2.36) = 3 lines.
-                    height += (int)Math.Ceiling(label2.Font.GetHeight()) * (int)Math.Ceiling(w / (double)W_limit * 1.05);
+                    height += line_height * (int)Math.Ceiling(w / (double)W_limit * 1.05);
                 }
                 line++;
             }

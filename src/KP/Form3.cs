@@ -257,6 +257,10 @@ namespace KP
         public Form3()
         {
             InitializeComponent();
+            // The scaling from AutoScaleBaseSize to the font is done now, before the window
+            // exists: done at load, as Mono does it, the anchored controls of the tab pages grow
+            // over their neighbours.
+            ApplyAutoScaling();
 
             // Counts how many option dialogs are open. It is paired with the decrement in Dispose,
             // so every Form3 that is built must be disposed, or the count stays too high. It comes
