@@ -72,7 +72,9 @@ namespace KP.Tests
 			form2.URL_diff_check(1);
 			Assert.True(Program.wait(() => Form1.web_doc_table[url] != null, 10));
 			page = page.Replace("first", "second");
-			form2.URL_diff_check(1);
+			// The first check is still finishing after it stored the page; the second starts once it is done.
+			bool started = false;
+			Assert.True(Program.wait(() => started = started || form2.URL_diff_check(1, false, false), 10));
 			Form_message_diff dialog = null;
 			Assert.True(Program.wait(() => (dialog = Program.open_form<Form_message_diff>()) != null, 10));
 			dialog.Invoke(new MethodInvoker(() => {
