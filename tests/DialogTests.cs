@@ -108,5 +108,23 @@ namespace KP.Tests
 			form3.Close();
 			form2.Dispose();
 		}
+
+		// タイマ: +1分 and -1分 on a new timer's empty hour and minute count from 00:00.
+		[Fact]
+		public void minute_buttons_start_an_empty_time_at_midnight()
+		{
+			Form2 form2 = Program.note("timer");
+			Program.call(form2, "menuItem_edit_Click", null, null);
+			Form3 form3 = Program.open_form<Form3>();
+			ComboBox hour = Program.field<ComboBox>(form3, "comboBox_time_H"), minute = Program.field<ComboBox>(form3, "comboBox_time_M");
+			hour.Text = ""; minute.Text = "";
+			Program.call(form3, "button_set_time_add1_Click", null, null);
+			Assert.Equal("00:01", hour.Text + ":" + minute.Text);
+			Program.call(form3, "button_set_time_sub1_Click", null, null);
+			Program.call(form3, "button_set_time_sub1_Click", null, null);
+			Assert.Equal("23:59", hour.Text + ":" + minute.Text);
+			form3.Close();
+			form2.Dispose();
+		}
 	}
 }

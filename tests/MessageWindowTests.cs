@@ -86,5 +86,35 @@ namespace KP.Tests
 			server.Stop();
 			form2.Dispose();
 		}
+
+		// A timer on a past fixed date with an interval cannot be moved on: it turns itself off.
+		[Fact]
+		public void past_fixed_date_timer_with_interval_is_turned_off()
+		{
+			Form2 form2 = Program.note("past");
+			form2.timer_date_tab = "tabPage_YMD";
+			form2.timer_date_date = DateTime.Now.AddDays(-1).ToString(Form1.timer_date_format);
+			form2.timer_time_tab = "tabPage_time_interval";
+			form2.timer_time_I = "1分";
+			form2.timer_message_enable = false;
+			form2.timer_enable = true;
+			form2.timer_func();
+			Assert.False(form2.timer_enable);
+			form2.Dispose();
+		}
+
+		// The mini browser's "move" keeps the mark's address and its bottom mode for "ret".
+		[Fact]
+		public void mini_browser_move_keeps_the_mark()
+		{
+			Program.start();
+			UserControl1 browser = new UserControl1();
+			browser.set_URL = "http://127.0.0.1/mark";
+			browser.set_bottom = true;
+			Program.call(browser, "button_URL_set_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+			Assert.Equal("http://127.0.0.1/mark", browser.set_URL);
+			Assert.True(browser.set_bottom);
+			browser.Dispose();
+		}
 	}
 }

@@ -58,5 +58,20 @@ namespace KP.Tests
 			Assert.Equal("", form2.sound_file_name);
 			form2.Dispose();
 		}
+
+		// 範囲をマウスドラッグ選択: a plain click is a 1x1 area, which cancels; a drag that starts on the banner is followed.
+		[Fact]
+		public void capture_area_starts_at_the_press_point()
+		{
+			Program.start();
+			Form_ScreenCapture capture = new Form_ScreenCapture();
+			Cursor.Position = new Point(300, 600);
+			Program.call(capture, "label1_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+			Program.call(capture, "adj");
+			Assert.Equal(1, Program.field<int>(capture, "W") * Program.field<int>(capture, "H"));
+			Program.call(capture, "label1_MouseMove", null, new MouseEventArgs(MouseButtons.Left, 0, 0, 0, 0));
+			Assert.True(Program.field<bool>(capture, "end"));
+			capture.Dispose();
+		}
 	}
 }

@@ -286,10 +286,11 @@ namespace KP
 
         private void button_set_time_add1_Click(object sender, EventArgs e)
         {
-            // Throws a FormatException if either combo box holds text that is not a number.
+            // An empty or non-numeric hour or minute counts as 00.
             // Example: 23:59 plus one gives 00:00, and the date is not changed.
-            int h = int.Parse(comboBox_time_H.Text);
-            int m = int.Parse(comboBox_time_M.Text);
+            int h, m;
+            int.TryParse(comboBox_time_H.Text, out h);
+            int.TryParse(comboBox_time_M.Text, out m);
             m++;
             if (m == 60)
             {
@@ -305,8 +306,9 @@ namespace KP
         private void button_set_time_sub1_Click(object sender, EventArgs e)
         {
             // Example: 00:00 minus one gives 23:59, and the date is not changed.
-            int h = int.Parse(comboBox_time_H.Text);
-            int m = int.Parse(comboBox_time_M.Text);
+            int h, m;
+            int.TryParse(comboBox_time_H.Text, out h);
+            int.TryParse(comboBox_time_M.Text, out m);
             m--;
             if (m == -1)
             {

@@ -1863,9 +1863,9 @@ namespace KP
 			int image_real_h = bit.Height * form2.image_mag / 100;
 			//窓寸法
 			form2.W = Math.Max(image_real_w, form2.label1.PreferredWidth) + form2.margin*2;
-			// The label's font height is rounded up, then 2 is taken off, and the margin is added
-			// on both sides.
-			form2.H = image_real_h + (int)Math.Ceiling(label1.Font.GetHeight()) - 2 + form2.margin*2;
+			// One line of the note's own font, as its label draws it (see fit_text_win), and the
+			// margin on both sides.
+			form2.H = image_real_h + TextRenderer.MeasureText("X", form2.label1.Font).Height + form2.margin*2;
 			bit.Dispose();
 		}
 		void make_new_form2_data(Form2 form2, DataObject data){

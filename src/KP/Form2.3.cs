@@ -85,6 +85,7 @@ namespace KP
         private void show_text()
         {
             text2 = "";
+            bool first_line = true;
             string[] texts = text.Split('\n');
             foreach (string t in texts)
             {
@@ -104,9 +105,9 @@ namespace KP
                     s = s.Substring(0, m.Index) + new string(' ', 8 - m.Index % 8) + m.Groups[1].Value;
                 }
 
-                // A separator is added only after text2 is non-empty, so leading empty lines
-                // collapse: an input starting with "\n" loses that first blank line.
-                if (text2 != "") text2 += "\n";
+                // Every line but the first is preceded by a separator, so leading empty lines stay.
+                if (!first_line) text2 += "\n";
+                first_line = false;
                 text2 += s;
             }
             // Removes a single trailing newline. A text ending in "\n" otherwise adds an empty
@@ -400,7 +401,8 @@ namespace KP
                         if (!icon_mode)
                         {
                             // bm2 is only reallocated when the source size or the magnification
-                            // changes, so a reload of a same-sized image reuses the buffer.
+                            // changes, so a reload of a same-sized image reuses the buffer (cleared
+                            // below before the new image is drawn).
                             // Example: a 200x100 image at 150% gives a 300x150 bm2.
                             if (bm1_W != bm1.Width || bm1_H != bm1.Height || mag_prev != mag)
                             {
@@ -424,6 +426,7 @@ namespace KP
                         label1.Image = bm2;
 
                         Graphics g = Graphics.FromImage(bm2);
+                        g.Clear(Color.Transparent);
                         g.DrawImage(bm1, 0, 0, bm2.Width, bm2.Height);
 
                         if (fn_org2 != "")

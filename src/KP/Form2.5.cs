@@ -110,13 +110,12 @@ namespace KP {
         private void fit_1line() {
             int W_limit = Form1.fit_text_W_limit;
             label2.Font = label1.Font;
-            // Only the first line is measured. Text with no newline leaves label2's previous text
-            // in place and just adds a newline to it.
+            // Only the first line is measured. Text with no newline is its own first line.
             Match m = Regex.Match(label1.Text, @"^(.*?)[\r]?\n");
             if (m.Success) {
                 label2.Text = m.Groups[1].Value + "\n";
             } else {
-                label2.Text += "\n";
+                label2.Text = label1.Text + "\n";
             }
             // The width is clamped between 10 and the fit width limit. The height is one line, as
             // the label's text engine draws it (see fit_text_win), plus the margins, and at least 10.
@@ -217,9 +216,10 @@ namespace KP {
             int offset0 = (label1.Height - label1.Image.Height > 4) ? (int)Math.Ceiling(label1.Font.GetHeight()) + 1 : 0; // タイトルバーの分
             int offset1 = 100 - image_mag;
             // The window is moved by half of the size change, so the image grows or shrinks around
-            // its center. At 50% the shift is width×50/200, which is a quarter of the image width.
-            Left = Left - label1.Image.Width * offset1 / 200;
-            Top = Top - label1.Image.Height * offset1 / 200;
+            // its center. label1.Image is already scaled by image_mag: at 50% a 200 px wide image
+            // grows by 200 px, so the shift is 200×50/(50×2) = 100.
+            Left = Left - label1.Image.Width * offset1 / (image_mag * 2);
+            Top = Top - label1.Image.Height * offset1 / (image_mag * 2);
             image_mag = 100;
             show_image();
             Width = label1.Image.Width + margin * 2;

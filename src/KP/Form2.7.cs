@@ -376,16 +376,13 @@ namespace KP
 
             timer_time_act += timeSpan1_act;
 
-            // A one-shot time that is already past cannot be moved on. It is treated as an input
-            // error, so the timer is disabled.
+            // A time on a fixed date that is already past cannot be moved on. It is treated as an
+            // input error, so the timer is disabled.
             if (date_Ymd)
             {
-                if (time_absolute)
+                if (timer_time_act < timer_time_now)
                 {
-                    if (timer_time_act < timer_time_now)
-                    {
-                        throw new Exception();
-                    }
+                    throw new Exception();
                 }
             }
 
@@ -917,10 +914,11 @@ namespace KP
                 }
                 else if (e.KeyCode == Keys.Escape)
                 {
+                    // The size saved at MouseDown is put back first, so xMouseUp sees no change.
                     // Passes mouse false so that xMouse_down stays set, because the button may
-                    // still be held. The size or place saved at MouseDown is then put back.
-                    xMouseUp(null, null, false);
+                    // still be held.
                     this.Size = form_size_old;
+                    xMouseUp(null, null, false);
                     this.toolTip_show_pending = false;
                     this.mouse_L_down_on = false;
                 }
@@ -949,8 +947,8 @@ namespace KP
                 }
                 else if (e.KeyCode == Keys.Escape)
                 {
-                    xMouseUp(null, null, false);
                     this.Location = form_location_old;
+                    xMouseUp(null, null, false);
                 }
             }
             else

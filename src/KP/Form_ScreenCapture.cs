@@ -239,6 +239,8 @@ namespace KP
             start = true;
             startX = Cursor.Position.X;
             startY = Cursor.Position.Y;
+            endX = startX;
+            endY = startY;
             int tmp_x = startX - this.Left;
             int tmp_y = startY - this.Top;
             // The two marks form a cross centred on the press point. The horizontal bar is 41
@@ -252,6 +254,7 @@ namespace KP
 		}
 
         private void label1_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e) {
+            Form_ScreenCapture_MouseMove(sender,e);
         }
         
         private void Form_ScreenCapture_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e) {

@@ -527,8 +527,9 @@ namespace KP
         private void button_URL_set_MouseDown(object sender, MouseEventArgs e)
         {
             // navi() reads set_URL, so the clipboard address is placed there only for the call.
-            // The marked address is then put back so ret still goes to the mark.
+            // The marked address and its bottom mode are then put back so ret still goes to the mark.
             string last_URL = set_URL;
+            bool last_bottom = set_bottom;
 
             set_URL = get_URL_from_clipboard();
             set_zero_location = true;
@@ -537,6 +538,7 @@ namespace KP
             navi();
             
             set_URL = last_URL;
+            set_bottom = last_bottom;
         }
 
         private string get_URL_from_clipboard()
