@@ -27,6 +27,7 @@ int IsIconic(void *hwnd) { return 0; }
 int BringWindowToTop(void *hwnd) { return 0; }
 int SetForegroundWindow(void *hwnd) { return 0; }
 int GetDoubleClickTime(void) { return 500; }
+int DestroyIcon(void *icon) { return icon != NULL; }
 
 int GetWindowText(void *hwnd, char *text, int max)
 {

@@ -143,5 +143,17 @@ namespace KP.Tests
 			Assert.True(form2.fit_text);
 			form2.Dispose();
 		}
+
+		// A note closed while its tooltip waits out the delay: the waiting thread ends quietly.
+		[Fact]
+		public void tooltip_delay_ends_quietly_after_close()
+		{
+			Form2 form2 = Program.note("tip");
+			int delay = Form1.tooltip_delay;
+			Form1.tooltip_delay = 10;
+			form2.Dispose();
+			Program.call(form2, "toolTip_show2_pre");
+			Form1.tooltip_delay = delay;
+		}
 	}
 }

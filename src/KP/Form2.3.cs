@@ -428,6 +428,7 @@ namespace KP
                         Graphics g = Graphics.FromImage(bm2);
                         g.Clear(Color.Transparent);
                         g.DrawImage(bm1, 0, 0, bm2.Width, bm2.Height);
+                        g.Dispose();
 
                         if (fn_org2 != "")
                         {
@@ -468,6 +469,7 @@ namespace KP
                     {
                         image_not_found = true;
                         label1.Image = null;
+                        if (bm1 != null) bm1.Dispose(); // 開いた画像ファイルを解放してから一時ファイルを消す
                     }
                     // The temp file is deleted even after a failed decode. bw_show_image_file
                     // keeps its name, so the next download writes to the same path again.
@@ -514,6 +516,7 @@ namespace KP
                 Icon icon = Icon.FromHandle(shinfo.hIcon);
                 bitmap = icon.ToBitmap();
                 icon.Dispose();
+                DestroyIcon(shinfo.hIcon);
             }
             return bitmap;
         }
@@ -562,6 +565,7 @@ namespace KP
                 {
                     label_grip_valid = true;
                     label_grip.BackColor = this.BackColor;
+                    if (label_grip.Image != null) label_grip.Image.Dispose();
                     label_grip.Image = new System.Drawing.Bitmap(label_grip.Width, label_grip.Height);
                     Graphics g = Graphics.FromImage(label_grip.Image);
                     System.Drawing.Pen pw = System.Drawing.Pens.White;
@@ -577,6 +581,8 @@ namespace KP
                     g.DrawLine(pw, 19, 13, 14, 18);
                     g.DrawLine(pg, 19, 14, 15, 18);
                     g.DrawLine(pg, 19, 15, 16, 18);
+                    pg.Dispose();
+                    g.Dispose();
                 }
 
                 if (control_ie == null || control_ie.IsDisposed)
@@ -830,6 +836,7 @@ namespace KP
                             fsw.NotifyFilter = (NotifyFilters.LastWrite);
                             fsw.IncludeSubdirectories = false;
                             fsw.Changed += new FileSystemEventHandler(fsw_Changed);
+                            fsw.SynchronizingObject = this; // 変更イベントは UI スレッドで受ける
                             fsw.EnableRaisingEvents = true;
                         }
                         else
@@ -935,14 +942,16 @@ namespace KP
         private void menuItem_edit_start()
         {
             System.Threading.Thread.Sleep(100);
-            // Invoke runs edit_win on the UI thread. The menu items below are then shown again
-            // from this worker thread.
+            // Invoke runs edit_win on the UI thread, and then shows the menu items again there.
             this.Invoke(new delegate_(edit_win_1));
 
-            foreach (System.Windows.Forms.MenuItem mi in contextMenu1.MenuItems)
+            this.Invoke(new delegate_(delegate
             {
-                mi.Visible = true;
-            }
+                foreach (System.Windows.Forms.MenuItem mi in contextMenu1.MenuItems)
+                {
+                    mi.Visible = true;
+                }
+            }));
         }
 
         private void menuItem_main_Popup(object sender, System.EventArgs e)

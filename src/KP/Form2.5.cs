@@ -368,7 +368,7 @@ namespace KP {
                 // Every show/hide window is told to refresh its marker, using mode 1 so that no
                 // visibility changes.
                 if (f.app.ToLower() == "?showhide") {
-                    f.cmd_show_hide(1, app_arg);
+                    f.cmd_show_hide(1, f.app_arg);
                 }
             }
         }
@@ -523,10 +523,11 @@ namespace KP {
             URL_diff_check(mode, false, false);
         }
         public bool URL_diff_check(int mode, bool test, bool disp) {
-            // This flag is the only guard against overlapping checks. It is read and set without a
+            // This flag is the only guard against overlapping checks. It is read and set under a
             // lock, and callers get false when a check is already running.
-            if (! busy_URL_diff_check) {
-                busy_URL_diff_check = true;
+            bool busy;
+            lock (this) { busy = busy_URL_diff_check; busy_URL_diff_check = true; }
+            if (! busy) {
                 URL_diff_check2_mode = mode;
                 web_option_test_mode = test;
                 web_option_disp_mode = disp;
@@ -739,8 +740,7 @@ namespace KP {
                 // From here on this code runs off the UI thread. Every UI change therefore goes
                 // through Invoke.
                 if (special_URL_diff_app) Invoke(new delegate_(app_exe));
-                while (Form1.form_message_diff_num >= 1) Thread.Sleep(500); // 差分ダイアログが複数開くことを禁止
-                Form1.form_message_diff_num++;
+                while (Interlocked.CompareExchange(ref Form1.form_message_diff_num, 1, 0) != 0) Thread.Sleep(500); // 差分ダイアログが複数開くことを禁止
                 Invoke(new delegate_color(form2_mark_start), Color.FromArgb(255, 192, 255));
                 bool tooltip_status = false;
                 if (form7 != null && ! form7.IsDisposed && form7.Visible) {
@@ -770,7 +770,7 @@ namespace KP {
                 // restarts the 30-second suppression window.
                 URL_diff_check2_dialog_close_time = DateTime.Now;
                 Invoke(new delegate_(form2_mark_stop));
-                Form1.form_message_diff_num--;
+                Interlocked.Decrement(ref Form1.form_message_diff_num);
 
                 // A follow-up recheck is scheduled only if the user spent more than 60 seconds
                 // before answering. The page may have changed again during that time.

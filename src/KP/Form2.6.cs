@@ -387,8 +387,9 @@ namespace KP
 				ms_brush2 = new SolidBrush(Color.Lime);
 			}
 			// The bitmap is rebuilt only when the label's size changes. The previous Bitmap and
-			// Graphics are replaced here without being disposed.
+			// Graphics are disposed before they are replaced.
 			if (ms_W != label1.Width || ms_H != label1.Height) {
+				if (ms_bmp != null) { ms_grfx.Dispose(); ms_bmp.Dispose(); }
 				ms_bmp = new Bitmap(label1.Width, label1.Height);
 				ms_grfx = Graphics.FromImage(ms_bmp);
 				ms_W = label1.Width;

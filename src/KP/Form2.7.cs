@@ -1194,8 +1194,14 @@ namespace KP
         private void toolTip_show2_pre()
         {
             Thread.Sleep(Form1.tooltip_delay);
-            // Invoke throws if the window has been disposed while this thread was sleeping.
-            Invoke(new delegate_(toolTip_show2));
+            try
+            {
+                Invoke(new delegate_(toolTip_show2));
+            }
+            catch (InvalidOperationException)
+            {
+                // 待っている間に小窓が閉じられた（Invoke できない）ので何もしない
+            }
         }
 
     }

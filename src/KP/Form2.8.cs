@@ -205,6 +205,7 @@ namespace KP
 					
 					Graphics g = Graphics.FromImage(bm7b);
 					g.DrawImage(bm7a, 0, 0, Wi, Hi);
+					g.Dispose();
 					
 					form7.label1.Text = "";
 					form7.label2.Hide();
@@ -662,6 +663,7 @@ namespace KP
    			GDI32.BitBlt(hDC, 0, 0, this.Width, this.Height, hWinDC, Left, Top, GDI32.SRCCOPY);
 			sourceGraphics.ReleaseHdc(hDC);
   			USER32.ReleaseDC(hWinDC_NULL, hWinDC);
+			sourceGraphics.Dispose();
    			
 		}
 		
@@ -835,7 +837,8 @@ namespace KP
           			Form1.cap_file = "";
           			// A file from the browser cache is copied into cap_dir under a time-stamped
           			// name, so the image survives cache cleanup.
-          			if(result != DialogResult.Cancel && str.StartsWith(get_ie_cache_folder()))
+          			string ie_cache_folder = get_ie_cache_folder();	// 値が無いときは "" で、どの PATH にも当たってしまう
+          			if(result != DialogResult.Cancel && ie_cache_folder != "" && str.StartsWith(ie_cache_folder))
           			{
           				// IEキャッシュdrop時
           				Form1.make_cap_dir();
@@ -895,6 +898,7 @@ namespace KP
 			catch
 			{
 			}
+			if(rKey != null) rKey.Close();
 			return foldername;
         }
         

@@ -251,6 +251,9 @@ namespace KP
 			);
 
 		[DllImport("user32.dll")]
+		private static extern bool DestroyIcon(IntPtr hIcon);
+
+		[DllImport("user32.dll")]
 		private static extern IntPtr GetWindow(IntPtr hWnd, uint uCmd);
 
 		[DllImport("user32.dll")]

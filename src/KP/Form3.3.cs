@@ -235,6 +235,7 @@ namespace KP
 
             Cursor       = Cursors.WaitCursor;
 
+            if (label_image.Image != null) label_image.Image.Dispose(); // 前のプレビューを解放
             label_image.Image = null;
             label_image.Text  = "表示準備中";
             label_image.Refresh();

@@ -653,6 +653,9 @@ namespace KP
 					if( strAry.Length >= 2 ) { textBox_info2.Text = strAry[ 1 ]; }
 				}
 
+				// 前の画像を解放
+				if( label1.Image != null ) { label1.Image.Dispose(); label1.Image = null; }
+
 				// 画像つきの場合
 				if( f2.image_file != "" )
 					{
@@ -694,11 +697,12 @@ namespace KP
 							}
 
 						// 画像表示
+						Bitmap b2 = null;
 						try
 							{
 								// A missing file or failed download shows the embedded
 								// placeholder; any later load failure clears the picture.
-								Bitmap b2 = not_found ? new Bitmap( GetType(), "KP.KP_image_not_found.png" )
+								b2 = not_found ? new Bitmap( GetType(), "KP.KP_image_not_found.png" )
 								          : f2.image_icon ? Form1.form2_model.get_icon_from_file( img_path, Form1.form2_model.get_icon_type( f2.image_icon_type ) )
 								          :                 new Bitmap( img_path );
 				
@@ -715,6 +719,7 @@ namespace KP
 								                         (int)(b2.Height * rm) );		// 実際の大きさの画像を作る
 								Graphics g = Graphics.FromImage( img );
 								g.DrawImage( b2 , 0, 0, img.Width, img.Height );
+								g.Dispose();
 
 								label1.Image = img;			// label1 に実際の大きさの画像を入れる
 								b2.Dispose();
@@ -722,6 +727,7 @@ namespace KP
 						catch
 							{
 								label1.Image = null;
+								if( b2 != null ) { b2.Dispose(); }	// 開いた画像ファイルを解放してから一時ファイルを消す
 							}
 
 						File.Delete(tempFile);

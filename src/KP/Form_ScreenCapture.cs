@@ -208,6 +208,7 @@ namespace KP
 			GDI32.BitBlt(_hdcDest, 0, 0, bmScreenCap.Width, bmScreenCap.Height, _hdcSource, this.Left, this.Top, GDI32.SRCCOPY);
 			grScreenCap.ReleaseHdc(_hdcDest);
 			USER32.ReleaseDC(_hdcTarget, _hdcSource);
+			grScreenCap.Dispose();
 
 			return bmScreenCap;
 		}
@@ -299,6 +300,7 @@ namespace KP
             Bitmap bm = new Bitmap(W,H);
             Graphics gr = Graphics.FromImage(bm);
             gr.DrawImage(this.BackgroundImage,new Rectangle(0,0,W,H),X,Y,W,H,GraphicsUnit.Pixel);
+            gr.Dispose();
 
             Form1.make_cap_dir();
             Form1.cap_file = "KP_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".png";
@@ -324,6 +326,7 @@ namespace KP
             // The screen bounds are shifted by the virtual-desktop origin to find the matching
             // pixels in the full snapshot.
             gr.DrawImage(bm,new Rectangle(0,0,bounds.Width,bounds.Height),bounds.Left - this.Left,bounds.Top - this.Top,bounds.Width,bounds.Height,GraphicsUnit.Pixel);
+            gr.Dispose();
 
             Form1.make_cap_dir();
             Form1.cap_file = "KP_" + DateTime.Now.ToString("yyyy-MM-dd_HHmmss") + ".png";
