@@ -16,8 +16,7 @@ namespace KP
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            Type formType = typeof(Form3);
-            System.ComponentModel.ComponentResourceManager componentResourceManager = new ComponentResourceManager(formType);
+            System.ComponentModel.ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(Form3));
             this.button_timer_app_arg_sel = new Button();
             this.button_back_color = new Button();
             this.label_image_size = new Label();
@@ -285,7 +284,7 @@ namespace KP
             // 
             this.checkBox_friday.AutoSize = true;
             this.checkBox_friday.CheckAlign = ContentAlignment.BottomCenter;
-            this.checkBox_friday.Location = new Point(0x88, 12);
+            this.checkBox_friday.Location = new Point(136, 12);
             this.checkBox_friday.Name = "checkBox_friday";
             this.checkBox_friday.Size = new Size(21, 30);
             this.checkBox_friday.TabIndex = 5;
@@ -332,9 +331,9 @@ namespace KP
             this.tabPage_cpu.BackColor = Color.FromArgb(224, 224, 224);
             this.tabPage_cpu.Controls.Add(this.comboBox_cpu);
             this.tabPage_cpu.Controls.Add(this.label26);
-            this.tabPage_cpu.Location = new Point(4, 0x2d);
+            this.tabPage_cpu.Location = new Point(4, 45);
             this.tabPage_cpu.Name = "tabPage_cpu";
-            this.tabPage_cpu.Size = new Size(0x1c4, 0x37);
+            this.tabPage_cpu.Size = new Size(452, 55);
             this.tabPage_cpu.TabIndex = 4;
             this.tabPage_cpu.Text = "CPU使用率";
             // 
@@ -342,7 +341,7 @@ namespace KP
             // 
             this.comboBox_cpu.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.comboBox_cpu.Items.AddRange(new object[] { "グラフ", "数値（1種類）", "数値（3種類）", "グラフ＆数値（1種類）", "グラフ＆数値（3種類）" });
-            this.comboBox_cpu.Location = new Point(0x9c, 0x11);
+            this.comboBox_cpu.Location = new Point(156, 17);
             this.comboBox_cpu.Name = "comboBox_cpu";
             this.comboBox_cpu.Size = new Size(140, 20);
             this.comboBox_cpu.TabIndex = 1;
@@ -352,9 +351,9 @@ namespace KP
             this.label22.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label22.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.label22.ForeColor = Color.FromKnownColor(KnownColor.ControlText);
-            this.label22.Location = new Point(0xf4, 0x34);
+            this.label22.Location = new Point(244, 52);
             this.label22.Name = "label22";
-            this.label22.Size = new Size(0x94, 0x13);
+            this.label22.Size = new Size(148, 19);
             this.label22.TabIndex = 10;
             this.label22.Text = "画像を小窓サイズに合わせる";
             this.label22.TextAlign = ContentAlignment.MiddleCenter;
@@ -363,9 +362,9 @@ namespace KP
             // 
             this.label23.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label23.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label23.Location = new Point(0xf2, 0x54);
+            this.label23.Location = new Point(242, 84);
             this.label23.Name = "label23";
-            this.label23.Size = new Size(0x63, 0x13);
+            this.label23.Size = new Size(99, 19);
             this.label23.TabIndex = 12;
             this.label23.Text = "画像伸縮倍率[%]";
             this.label23.TextAlign = ContentAlignment.MiddleCenter;
@@ -380,7 +379,7 @@ namespace KP
             this.textBox1.Multiline = true;
             this.textBox1.Name = "textBox1";
             this.textBox1.ScrollBars = ScrollBars.Vertical;
-            this.textBox1.Size = new Size(0x174, 0xfc);
+            this.textBox1.Size = new Size(372, 252);
             this.textBox1.TabIndex = 0;
             this.textBox1.TextChanged += new EventHandler(this.textBox1_TextChanged);
             this.textBox1.DragDrop += new DragEventHandler(this.textBox1_DragDrop);
@@ -391,9 +390,9 @@ namespace KP
             this.label21.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label21.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.label21.ForeColor = Color.FromKnownColor(KnownColor.ControlText);
-            this.label21.Location = new Point(0xf4, 20);
+            this.label21.Location = new Point(244, 20);
             this.label21.Name = "label21";
-            this.label21.Size = new Size(0x94, 0x13);
+            this.label21.Size = new Size(148, 19);
             this.label21.TabIndex = 8;
             this.label21.Text = "小窓を画像サイズに合わせる";
             this.label21.TextAlign = ContentAlignment.MiddleCenter;
@@ -401,7 +400,7 @@ namespace KP
             // comboBox_margin
             // 
             this.comboBox_margin.Items.AddRange(new object[] { "0", "1", "2", "3", "4", "5", "6", "7", "8", "9", "10" });
-            this.comboBox_margin.Location = new Point(0x54, 0x1c);
+            this.comboBox_margin.Location = new Point(84, 28);
             this.comboBox_margin.MaxDropDownItems = 12;
             this.comboBox_margin.MaxLength = 2;
             this.comboBox_margin.Name = "comboBox_margin";
@@ -416,7 +415,7 @@ namespace KP
             this.checkBox_monday.CheckAlign = ContentAlignment.BottomCenter;
             this.checkBox_monday.Location = new Point(40, 12);
             this.checkBox_monday.Name = "checkBox_monday";
-            this.checkBox_monday.Size = new Size(0x15, 0x1e);
+            this.checkBox_monday.Size = new Size(21, 30);
             this.checkBox_monday.TabIndex = 1;
             this.checkBox_monday.Text = "月";
             this.checkBox_monday.TextAlign = ContentAlignment.TopCenter;
@@ -425,9 +424,9 @@ namespace KP
             // 
             this.label6.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label6.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label6.Location = new Point(10, 0x11);
+            this.label6.Location = new Point(10, 17);
             this.label6.Name = "label6";
-            this.label6.Size = new Size(0x30, 20);
+            this.label6.Size = new Size(48, 20);
             this.label6.TabIndex = 0;
             this.label6.Text = "アプリ名";
             this.label6.TextAlign = ContentAlignment.MiddleCenter;
@@ -437,9 +436,9 @@ namespace KP
             this.label3.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right));
             this.label3.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label3.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label3.Location = new Point(408, 0x1c);
+            this.label3.Location = new Point(408, 28);
             this.label3.Name = "label3";
-            this.label3.Size = new Size(0x4e, 20);
+            this.label3.Size = new Size(78, 20);
             this.label3.TabIndex = 1;
             this.label3.Text = "画像 配置";
             this.label3.TextAlign = ContentAlignment.MiddleCenter;
@@ -456,7 +455,7 @@ namespace KP
             this.groupBox_date_youbi.Controls.Add(this.checkBox_sunday);
             this.groupBox_date_youbi.Location = new Point(6, 1);
             this.groupBox_date_youbi.Name = "groupBox_date_youbi";
-            this.groupBox_date_youbi.Size = new Size(0xc5, 0x2f);
+            this.groupBox_date_youbi.Size = new Size(197, 47);
             this.groupBox_date_youbi.TabIndex = 6;
             this.groupBox_date_youbi.TabStop = false;
             // 
@@ -464,9 +463,9 @@ namespace KP
             // 
             this.checkBox_tuesday.AutoSize = true;
             this.checkBox_tuesday.CheckAlign = ContentAlignment.BottomCenter;
-            this.checkBox_tuesday.Location = new Point(0x40, 12);
+            this.checkBox_tuesday.Location = new Point(64, 12);
             this.checkBox_tuesday.Name = "checkBox_tuesday";
-            this.checkBox_tuesday.Size = new Size(0x15, 0x1e);
+            this.checkBox_tuesday.Size = new Size(21, 30);
             this.checkBox_tuesday.TabIndex = 2;
             this.checkBox_tuesday.Text = "火";
             this.checkBox_tuesday.TextAlign = ContentAlignment.TopCenter;
@@ -475,9 +474,9 @@ namespace KP
             // 
             this.checkBox_wednesday.AutoSize = true;
             this.checkBox_wednesday.CheckAlign = ContentAlignment.BottomCenter;
-            this.checkBox_wednesday.Location = new Point(0x58, 12);
+            this.checkBox_wednesday.Location = new Point(88, 12);
             this.checkBox_wednesday.Name = "checkBox_wednesday";
-            this.checkBox_wednesday.Size = new Size(0x15, 0x1e);
+            this.checkBox_wednesday.Size = new Size(21, 30);
             this.checkBox_wednesday.TabIndex = 3;
             this.checkBox_wednesday.Text = "水";
             this.checkBox_wednesday.TextAlign = ContentAlignment.TopCenter;
@@ -486,9 +485,9 @@ namespace KP
             // 
             this.checkBox_thursday.AutoSize = true;
             this.checkBox_thursday.CheckAlign = ContentAlignment.BottomCenter;
-            this.checkBox_thursday.Location = new Point(0x70, 12);
+            this.checkBox_thursday.Location = new Point(112, 12);
             this.checkBox_thursday.Name = "checkBox_thursday";
-            this.checkBox_thursday.Size = new Size(0x15, 0x1e);
+            this.checkBox_thursday.Size = new Size(21, 30);
             this.checkBox_thursday.TabIndex = 4;
             this.checkBox_thursday.Text = "木";
             this.checkBox_thursday.TextAlign = ContentAlignment.TopCenter;
@@ -500,7 +499,7 @@ namespace KP
             this.checkBox_saturday.ForeColor = Color.Blue;
             this.checkBox_saturday.Location = new Point(160, 12);
             this.checkBox_saturday.Name = "checkBox_saturday";
-            this.checkBox_saturday.Size = new Size(0x15, 0x1e);
+            this.checkBox_saturday.Size = new Size(21, 30);
             this.checkBox_saturday.TabIndex = 6;
             this.checkBox_saturday.Text = "土";
             this.checkBox_saturday.TextAlign = ContentAlignment.TopCenter;
@@ -510,9 +509,9 @@ namespace KP
             this.checkBox_sunday.AutoSize = true;
             this.checkBox_sunday.CheckAlign = ContentAlignment.BottomCenter;
             this.checkBox_sunday.ForeColor = Color.Red;
-            this.checkBox_sunday.Location = new Point(0x10, 12);
+            this.checkBox_sunday.Location = new Point(16, 12);
             this.checkBox_sunday.Name = "checkBox_sunday";
-            this.checkBox_sunday.Size = new Size(0x15, 0x1e);
+            this.checkBox_sunday.Size = new Size(21, 30);
             this.checkBox_sunday.TabIndex = 0;
             this.checkBox_sunday.Text = "日";
             this.checkBox_sunday.TextAlign = ContentAlignment.TopCenter;
@@ -525,7 +524,7 @@ namespace KP
             "yyyy年M月d日（ddd）tth:mm", "yyyy年M月d日（ddd）HH:mm:ss", "yyyy年M月d日（ddd）tth:mm:ss", "yyyy年M月d日<改行>（ddd曜日）", "yyyy年M月d日（ddd）<改行>HH:mm", "yyyy年M月d日（ddd）<改行>tt h:mm", 
             "yyyy年M月d日（ddd）<改行>HH:mm:ss", "yyyy年M月d日（ddd）<改行>tt h:mm:ss"
              });
-            this.comboBox_tokei.Location = new Point(0x6a, 0x11);
+            this.comboBox_tokei.Location = new Point(106, 17);
             this.comboBox_tokei.MaxDropDownItems = 20;
             this.comboBox_tokei.Name = "comboBox_tokei";
             this.comboBox_tokei.Size = new Size(240, 20);
@@ -536,10 +535,10 @@ namespace KP
             this.label_image_dst.Anchor = ((AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left));
             this.label_image_dst.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label_image_dst.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label_image_dst.Location = new Point(6, 0xd0);
+            this.label_image_dst.Location = new Point(6, 208);
             this.label_image_dst.Name = "label_image_dst";
-            this.label_image_dst.Size = new Size(0x2e, 20);
-            this.label_image_dst.TabIndex = 0x11;
+            this.label_image_dst.Size = new Size(46, 20);
+            this.label_image_dst.TabIndex = 17;
             this.label_image_dst.Text = "保存先";
             this.label_image_dst.TextAlign = ContentAlignment.MiddleCenter;
             // 
@@ -547,9 +546,9 @@ namespace KP
             // 
             this.label10.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label10.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label10.Location = new Point(0x54, 0x74);
+            this.label10.Location = new Point(84, 116);
             this.label10.Name = "label10";
-            this.label10.Size = new Size(0x34, 20);
+            this.label10.Size = new Size(52, 20);
             this.label10.TabIndex = 6;
             this.label10.Text = "高 さ";
             this.label10.TextAlign = ContentAlignment.MiddleCenter;
@@ -558,9 +557,9 @@ namespace KP
             // 
             this.button_cancel.Anchor = AnchorStyles.Bottom;
             this.button_cancel.FlatStyle = FlatStyle.System;
-            this.button_cancel.Location = new Point(0x7d, 300);
+            this.button_cancel.Location = new Point(125, 300);
             this.button_cancel.Name = "button_cancel";
-            this.button_cancel.Size = new Size(0x4c, 0x17);
+            this.button_cancel.Size = new Size(76, 23);
             this.button_cancel.TabIndex = 2;
             this.button_cancel.Text = "キャンセル";
             this.button_cancel.Click += new EventHandler(this.button_cancel_Click);
@@ -574,12 +573,12 @@ namespace KP
             this.tabControl1.Controls.Add(this.tabPage4);
             this.tabControl1.Controls.Add(this.tabPage3);
             this.tabControl1.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.tabControl1.ItemSize = new Size(0x60, 0x13);
+            this.tabControl1.ItemSize = new Size(96, 19);
             this.tabControl1.Location = new Point(4, 4);
             this.tabControl1.Name = "tabControl1";
-            this.tabControl1.Padding = new Point(0x20, 3);
+            this.tabControl1.Padding = new Point(32, 3);
             this.tabControl1.SelectedIndex = 0;
-            this.tabControl1.Size = new Size(0x20e, 0x120);
+            this.tabControl1.Size = new Size(526, 288);
             this.tabControl1.SizeMode = TabSizeMode.Fixed;
             this.tabControl1.TabIndex = 1;
             // 
@@ -604,9 +603,9 @@ namespace KP
             this.tabPage1.Controls.Add(this.label_font);
             this.tabPage1.Controls.Add(this.checkBox_fit_text);
             this.tabPage1.Font = new Font("MS UI Gothic", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.tabPage1.Location = new Point(4, 0x17);
+            this.tabPage1.Location = new Point(4, 23);
             this.tabPage1.Name = "tabPage1";
-            this.tabPage1.Size = new Size(0x206, 0x105);
+            this.tabPage1.Size = new Size(518, 261);
             this.tabPage1.TabIndex = 0;
             this.tabPage1.Text = "文 書";
             // 
@@ -616,10 +615,10 @@ namespace KP
             this.checkBox_inhibit_auto_cr.BackColor = Color.FromArgb(224, 224, 224);
             this.checkBox_inhibit_auto_cr.FlatStyle = FlatStyle.System;
             this.checkBox_inhibit_auto_cr.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.checkBox_inhibit_auto_cr.Location = new Point(0x180, 0xea);
+            this.checkBox_inhibit_auto_cr.Location = new Point(384, 234);
             this.checkBox_inhibit_auto_cr.Name = "checkBox_inhibit_auto_cr";
-            this.checkBox_inhibit_auto_cr.Size = new Size(0x80, 0x13);
-            this.checkBox_inhibit_auto_cr.TabIndex = 0x12;
+            this.checkBox_inhibit_auto_cr.Size = new Size(128, 19);
+            this.checkBox_inhibit_auto_cr.TabIndex = 18;
             this.checkBox_inhibit_auto_cr.Text = "右端で折り返さない";
             this.checkBox_inhibit_auto_cr.TextAlign = ContentAlignment.MiddleCenter;
             this.checkBox_inhibit_auto_cr.UseVisualStyleBackColor = false;
@@ -630,10 +629,10 @@ namespace KP
             this.checkBox_back_toumei.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right));
             this.checkBox_back_toumei.BackColor = Color.FromArgb(224, 224, 224);
             this.checkBox_back_toumei.FlatStyle = FlatStyle.System;
-            this.checkBox_back_toumei.Location = new Point(0x180, 0xb3);
+            this.checkBox_back_toumei.Location = new Point(384, 179);
             this.checkBox_back_toumei.Name = "checkBox_back_toumei";
-            this.checkBox_back_toumei.Size = new Size(0x80, 0x13);
-            this.checkBox_back_toumei.TabIndex = 0x10;
+            this.checkBox_back_toumei.Size = new Size(128, 19);
+            this.checkBox_back_toumei.TabIndex = 16;
             this.checkBox_back_toumei.Text = "背景を透明にする";
             this.checkBox_back_toumei.TextAlign = ContentAlignment.MiddleCenter;
             this.checkBox_back_toumei.UseVisualStyleBackColor = false;
@@ -646,7 +645,7 @@ namespace KP
             this.button7.FlatStyle = FlatStyle.Flat;
             this.button7.Font = new Font("MS UI Gothic", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button7.ForeColor = Color.Gray;
-            this.button7.Location = new Point(0x184, 0x56);
+            this.button7.Location = new Point(388, 86);
             this.button7.Name = "button7";
             this.button7.Size = new Size(40, 20);
             this.button7.TabIndex = 10;
@@ -663,7 +662,7 @@ namespace KP
             this.button4.FlatStyle = FlatStyle.Flat;
             this.button4.Font = new Font("ＭＳ ゴシック", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button4.ForeColor = Color.Gray;
-            this.button4.Location = new Point(0x184, 0x43);
+            this.button4.Location = new Point(388, 67);
             this.button4.Name = "button4";
             this.button4.Size = new Size(40, 20);
             this.button4.TabIndex = 7;
@@ -679,7 +678,7 @@ namespace KP
             this.button1.FlatStyle = FlatStyle.Flat;
             this.button1.Font = new Font("MS UI Gothic", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button1.ForeColor = Color.Gray;
-            this.button1.Location = new Point(0x184, 0x30);
+            this.button1.Location = new Point(388, 48);
             this.button1.Name = "button1";
             this.button1.Size = new Size(40, 20);
             this.button1.TabIndex = 4;
@@ -696,7 +695,7 @@ namespace KP
             this.button9.FlatStyle = FlatStyle.Flat;
             this.button9.Font = new Font("MS UI Gothic", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button9.ForeColor = Color.Gray;
-            this.button9.Location = new Point(0x1d2, 0x56);
+            this.button9.Location = new Point(466, 86);
             this.button9.Name = "button9";
             this.button9.Size = new Size(40, 20);
             this.button9.TabIndex = 12;
@@ -713,7 +712,7 @@ namespace KP
             this.button6.FlatStyle = FlatStyle.Flat;
             this.button6.Font = new Font("ＭＳ ゴシック", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button6.ForeColor = Color.Gray;
-            this.button6.Location = new Point(0x1d2, 0x43);
+            this.button6.Location = new Point(466, 67);
             this.button6.Name = "button6";
             this.button6.Size = new Size(40, 20);
             this.button6.TabIndex = 9;
@@ -729,7 +728,7 @@ namespace KP
             this.button8.FlatStyle = FlatStyle.Flat;
             this.button8.Font = new Font("ＭＳ ゴシック", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button8.ForeColor = Color.Gray;
-            this.button8.Location = new Point(0x1ab, 0x56);
+            this.button8.Location = new Point(427, 86);
             this.button8.Name = "button8";
             this.button8.Size = new Size(40, 20);
             this.button8.TabIndex = 11;
@@ -745,7 +744,7 @@ namespace KP
             this.button5.FlatStyle = FlatStyle.Flat;
             this.button5.Font = new Font("MS UI Gothic", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button5.ForeColor = Color.Gray;
-            this.button5.Location = new Point(0x1ab, 0x43);
+            this.button5.Location = new Point(427, 67);
             this.button5.Name = "button5";
             this.button5.Size = new Size(40, 20);
             this.button5.TabIndex = 8;
@@ -762,7 +761,7 @@ namespace KP
             this.button2.FlatStyle = FlatStyle.Flat;
             this.button2.Font = new Font("ＭＳ ゴシック", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button2.ForeColor = Color.Gray;
-            this.button2.Location = new Point(0x1ab, 0x30);
+            this.button2.Location = new Point(427, 48);
             this.button2.Name = "button2";
             this.button2.Size = new Size(40, 20);
             this.button2.TabIndex = 5;
@@ -778,7 +777,7 @@ namespace KP
             this.button3.FlatStyle = FlatStyle.Flat;
             this.button3.Font = new Font("MS UI Gothic", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button3.ForeColor = Color.Gray;
-            this.button3.Location = new Point(0x1d2, 0x30);
+            this.button3.Location = new Point(466, 48);
             this.button3.Name = "button3";
             this.button3.Size = new Size(40, 20);
             this.button3.TabIndex = 6;
@@ -793,7 +792,7 @@ namespace KP
             this.button_font.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.button_font.FlatStyle = FlatStyle.System;
             this.button_font.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.button_font.Location = new Point(0x1c4, 0x92);
+            this.button_font.Location = new Point(452, 146);
             this.button_font.Name = "button_font";
             this.button_font.Size = new Size(60, 21);
             this.button_font.TabIndex = 15;
@@ -806,9 +805,9 @@ namespace KP
             this.label1.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right));
             this.label1.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label1.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label1.Location = new Point(408, 0x1c);
+            this.label1.Location = new Point(408, 28);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x4e, 20);
+            this.label1.Size = new Size(78, 20);
             this.label1.TabIndex = 3;
             this.label1.Text = "文書 配置";
             this.label1.TextAlign = ContentAlignment.MiddleCenter;
@@ -818,9 +817,9 @@ namespace KP
             this.label_font.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right));
             this.label_font.BackColor = Color.FromArgb(192, 255, 255);
             this.label_font.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label_font.Location = new Point(0x188, 0x72);
+            this.label_font.Location = new Point(392, 114);
             this.label_font.Name = "label_font";
-            this.label_font.Size = new Size(0x6c, 0x1c);
+            this.label_font.Size = new Size(108, 28);
             this.label_font.TabIndex = 13;
             this.label_font.Text = "Font Name　　　　　　　　Font Size";
             this.label_font.TextAlign = ContentAlignment.MiddleCenter;
@@ -831,10 +830,10 @@ namespace KP
             this.checkBox_fit_text.BackColor = Color.FromArgb(224, 224, 224);
             this.checkBox_fit_text.FlatStyle = FlatStyle.System;
             this.checkBox_fit_text.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.checkBox_fit_text.Location = new Point(0x180, 0xca);
+            this.checkBox_fit_text.Location = new Point(384, 202);
             this.checkBox_fit_text.Name = "checkBox_fit_text";
-            this.checkBox_fit_text.Size = new Size(0x80, 0x1c);
-            this.checkBox_fit_text.TabIndex = 0x11;
+            this.checkBox_fit_text.Size = new Size(128, 28);
+            this.checkBox_fit_text.TabIndex = 17;
             this.checkBox_fit_text.Text = "　　常に、小窓を　　　文書サイズに合わせる";
             this.checkBox_fit_text.TextAlign = ContentAlignment.MiddleCenter;
             this.checkBox_fit_text.UseVisualStyleBackColor = false;
@@ -870,9 +869,9 @@ namespace KP
             this.tabPage2.Controls.Add(this.label3);
             this.tabPage2.Controls.Add(this.label_image_interval);
             this.tabPage2.Font = new Font("MS UI Gothic", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.tabPage2.Location = new Point(4, 0x17);
+            this.tabPage2.Location = new Point(4, 23);
             this.tabPage2.Name = "tabPage2";
-            this.tabPage2.Size = new Size(0x206, 0x105);
+            this.tabPage2.Size = new Size(518, 261);
             this.tabPage2.TabIndex = 1;
             this.tabPage2.Text = "画 像";
             // 
@@ -880,9 +879,9 @@ namespace KP
             // 
             this.label_image_icon_type.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right));
             this.label_image_icon_type.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label_image_icon_type.Location = new Point(0x1be, 160);
+            this.label_image_icon_type.Location = new Point(446, 160);
             this.label_image_icon_type.Name = "label_image_icon_type";
-            this.label_image_icon_type.Size = new Size(0x42, 0x10);
+            this.label_image_icon_type.Size = new Size(66, 16);
             this.label_image_icon_type.TabIndex = 15;
             this.label_image_icon_type.Text = "アイコンの型";
             this.label_image_icon_type.TextAlign = ContentAlignment.MiddleLeft;
@@ -893,7 +892,7 @@ namespace KP
             this.comboBox_image_icon_type.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.comboBox_image_icon_type.FormattingEnabled = true;
             this.comboBox_image_icon_type.Items.AddRange(new object[] { "小さい", "大きい", "矢印付" });
-            this.comboBox_image_icon_type.Location = new Point(0x17e, 0x9e);
+            this.comboBox_image_icon_type.Location = new Point(382, 158);
             this.comboBox_image_icon_type.Name = "comboBox_image_icon_type";
             this.comboBox_image_icon_type.Size = new Size(60, 20);
             this.comboBox_image_icon_type.TabIndex = 14;
@@ -905,10 +904,10 @@ namespace KP
             this.checkBox_image_icon.BackColor = Color.FromArgb(224, 224, 224);
             this.checkBox_image_icon.FlatStyle = FlatStyle.System;
             this.checkBox_image_icon.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.checkBox_image_icon.Location = new Point(0x17e, 0xb3);
+            this.checkBox_image_icon.Location = new Point(382, 179);
             this.checkBox_image_icon.Name = "checkBox_image_icon";
-            this.checkBox_image_icon.Size = new Size(130, 0x19);
-            this.checkBox_image_icon.TabIndex = 0x10;
+            this.checkBox_image_icon.Size = new Size(130, 25);
+            this.checkBox_image_icon.TabIndex = 16;
             this.checkBox_image_icon.Text = "ファイルに関連付けられたアイコンを表示";
             this.checkBox_image_icon.UseVisualStyleBackColor = false;
             this.checkBox_image_icon.CheckedChanged += new EventHandler(this.checkBox_image_icon_CheckedChanged);
@@ -921,7 +920,7 @@ namespace KP
             this.button12.FlatStyle = FlatStyle.Flat;
             this.button12.Font = new Font("MS UI Gothic", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button12.ForeColor = Color.Gray;
-            this.button12.Location = new Point(0x1d2, 0x30);
+            this.button12.Location = new Point(466, 48);
             this.button12.Name = "button12";
             this.button12.Size = new Size(40, 20);
             this.button12.TabIndex = 4;
@@ -938,7 +937,7 @@ namespace KP
             this.button11.FlatStyle = FlatStyle.Flat;
             this.button11.Font = new Font("ＭＳ ゴシック", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button11.ForeColor = Color.Gray;
-            this.button11.Location = new Point(0x1ab, 0x30);
+            this.button11.Location = new Point(427, 48);
             this.button11.Name = "button11";
             this.button11.Size = new Size(40, 20);
             this.button11.TabIndex = 3;
@@ -951,7 +950,7 @@ namespace KP
             this.comboBox_image_interval.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right));
             this.comboBox_image_interval.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.comboBox_image_interval.Items.AddRange(new object[] { "", "3分", "5分", "10分", "20分", "30分", "毎正時" });
-            this.comboBox_image_interval.Location = new Point(0x17e, 0x71);
+            this.comboBox_image_interval.Location = new Point(382, 113);
             this.comboBox_image_interval.Name = "comboBox_image_interval";
             this.comboBox_image_interval.Size = new Size(60, 20);
             this.comboBox_image_interval.TabIndex = 11;
@@ -964,7 +963,7 @@ namespace KP
             this.button16.FlatStyle = FlatStyle.Flat;
             this.button16.Font = new Font("MS UI Gothic", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button16.ForeColor = Color.Gray;
-            this.button16.Location = new Point(0x184, 0x56);
+            this.button16.Location = new Point(388, 86);
             this.button16.Name = "button16";
             this.button16.Size = new Size(40, 20);
             this.button16.TabIndex = 8;
@@ -981,7 +980,7 @@ namespace KP
             this.button13.FlatStyle = FlatStyle.Flat;
             this.button13.Font = new Font("ＭＳ ゴシック", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button13.ForeColor = Color.Gray;
-            this.button13.Location = new Point(0x184, 0x43);
+            this.button13.Location = new Point(388, 67);
             this.button13.Name = "button13";
             this.button13.Size = new Size(40, 20);
             this.button13.TabIndex = 5;
@@ -997,7 +996,7 @@ namespace KP
             this.button18.FlatStyle = FlatStyle.Flat;
             this.button18.Font = new Font("MS UI Gothic", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button18.ForeColor = Color.Gray;
-            this.button18.Location = new Point(0x1d2, 0x56);
+            this.button18.Location = new Point(466, 86);
             this.button18.Name = "button18";
             this.button18.Size = new Size(40, 20);
             this.button18.TabIndex = 10;
@@ -1014,7 +1013,7 @@ namespace KP
             this.button15.FlatStyle = FlatStyle.Flat;
             this.button15.Font = new Font("ＭＳ ゴシック", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button15.ForeColor = Color.Gray;
-            this.button15.Location = new Point(0x1d2, 0x43);
+            this.button15.Location = new Point(466, 67);
             this.button15.Name = "button15";
             this.button15.Size = new Size(40, 20);
             this.button15.TabIndex = 7;
@@ -1030,7 +1029,7 @@ namespace KP
             this.button17.FlatStyle = FlatStyle.Flat;
             this.button17.Font = new Font("ＭＳ ゴシック", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button17.ForeColor = Color.Gray;
-            this.button17.Location = new Point(0x1ab, 0x56);
+            this.button17.Location = new Point(427, 86);
             this.button17.Name = "button17";
             this.button17.Size = new Size(40, 20);
             this.button17.TabIndex = 9;
@@ -1046,7 +1045,7 @@ namespace KP
             this.button14.FlatStyle = FlatStyle.Flat;
             this.button14.Font = new Font("MS UI Gothic", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button14.ForeColor = Color.Gray;
-            this.button14.Location = new Point(0x1ab, 0x43);
+            this.button14.Location = new Point(427, 67);
             this.button14.Name = "button14";
             this.button14.Size = new Size(40, 20);
             this.button14.TabIndex = 6;
@@ -1061,10 +1060,10 @@ namespace KP
             this.textBox_image_file.Anchor = ((AnchorStyles)(((AnchorStyles.Bottom | AnchorStyles.Left) | AnchorStyles.Right)));
             this.textBox_image_file.BackColor = Color.FromKnownColor(KnownColor.Window);
             this.textBox_image_file.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.textBox_image_file.Location = new Point(0x34, 0xe9);
+            this.textBox_image_file.Location = new Point(52, 233);
             this.textBox_image_file.Name = "textBox_image_file";
-            this.textBox_image_file.Size = new Size(0x174, 0x13);
-            this.textBox_image_file.TabIndex = 0x15;
+            this.textBox_image_file.Size = new Size(372, 19);
+            this.textBox_image_file.TabIndex = 21;
             this.textBox_image_file.TextChanged += new EventHandler(this.textBox_image_file_TextChanged);
             this.textBox_image_file.DragDrop += new DragEventHandler(this.textBox_DragDrop);
             this.textBox_image_file.DragEnter += new DragEventHandler(this.textBox_DragEnter);
@@ -1077,10 +1076,10 @@ namespace KP
             this.label_image.BackColor = Color.Lavender;
             this.label_image.BorderStyle = BorderStyle.FixedSingle;
             this.label_image.Font = new Font("MS UI Gothic", 15.75f, FontStyle.Bold, GraphicsUnit.Point, 128);
-            this.label_image.ForeColor = Color.FromArgb(0xff, 0x80, 0x80);
+            this.label_image.ForeColor = Color.FromArgb(255, 128, 128);
             this.label_image.Location = new Point(4, 4);
             this.label_image.Name = "label_image";
-            this.label_image.Size = new Size(0x174, 200);
+            this.label_image.Size = new Size(372, 200);
             this.label_image.TabIndex = 0;
             this.label_image.Text = "表示準備中";
             this.label_image.TextAlign = ContentAlignment.MiddleCenter;
@@ -1093,10 +1092,10 @@ namespace KP
             this.button_image_sel.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.button_image_sel.FlatStyle = FlatStyle.System;
             this.button_image_sel.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.button_image_sel.Location = new Point(0x1ac, 0xe9);
+            this.button_image_sel.Location = new Point(428, 233);
             this.button_image_sel.Name = "button_image_sel";
-            this.button_image_sel.Size = new Size(40, 0x15);
-            this.button_image_sel.TabIndex = 0x16;
+            this.button_image_sel.Size = new Size(40, 21);
+            this.button_image_sel.TabIndex = 22;
             this.button_image_sel.Text = "参照";
             this.button_image_sel.UseVisualStyleBackColor = false;
             this.button_image_sel.Click += new EventHandler(this.button_image_sel_Click);
@@ -1107,9 +1106,9 @@ namespace KP
             this.checkBox_image_save.BackColor = Color.FromArgb(224, 224, 224);
             this.checkBox_image_save.FlatStyle = FlatStyle.System;
             this.checkBox_image_save.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.checkBox_image_save.Location = new Point(0x17e, 0x8a);
+            this.checkBox_image_save.Location = new Point(382, 138);
             this.checkBox_image_save.Name = "checkBox_image_save";
-            this.checkBox_image_save.Size = new Size(130, 0x10);
+            this.checkBox_image_save.Size = new Size(130, 16);
             this.checkBox_image_save.TabIndex = 13;
             this.checkBox_image_save.Text = "ネット画像保存＠起動";
             this.checkBox_image_save.UseVisualStyleBackColor = false;
@@ -1121,10 +1120,10 @@ namespace KP
             this.button_image_disp.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.button_image_disp.FlatStyle = FlatStyle.System;
             this.button_image_disp.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.button_image_disp.Location = new Point(472, 0xe9);
+            this.button_image_disp.Location = new Point(472, 233);
             this.button_image_disp.Name = "button_image_disp";
-            this.button_image_disp.Size = new Size(40, 0x15);
-            this.button_image_disp.TabIndex = 0x17;
+            this.button_image_disp.Size = new Size(40, 21);
+            this.button_image_disp.TabIndex = 23;
             this.button_image_disp.Text = "表示";
             this.button_image_disp.UseVisualStyleBackColor = false;
             this.button_image_disp.Click += new EventHandler(this.button_image_disp_Click);
@@ -1134,9 +1133,9 @@ namespace KP
             this.label16.Anchor = ((AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left));
             this.label16.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label16.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label16.Location = new Point(6, 0xe9);
+            this.label16.Location = new Point(6, 233);
             this.label16.Name = "label16";
-            this.label16.Size = new Size(0x2e, 20);
+            this.label16.Size = new Size(46, 20);
             this.label16.TabIndex = 20;
             this.label16.Text = "画像名";
             this.label16.TextAlign = ContentAlignment.MiddleCenter;
@@ -1147,10 +1146,10 @@ namespace KP
             this.textBox_image_dst.Anchor = ((AnchorStyles)(((AnchorStyles.Bottom | AnchorStyles.Left) | AnchorStyles.Right)));
             this.textBox_image_dst.BackColor = Color.FromKnownColor(KnownColor.Window);
             this.textBox_image_dst.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.textBox_image_dst.Location = new Point(0x34, 0xd0);
+            this.textBox_image_dst.Location = new Point(52, 208);
             this.textBox_image_dst.Name = "textBox_image_dst";
-            this.textBox_image_dst.Size = new Size(0x174, 0x13);
-            this.textBox_image_dst.TabIndex = 0x12;
+            this.textBox_image_dst.Size = new Size(372, 19);
+            this.textBox_image_dst.TabIndex = 18;
             this.textBox_image_dst.DragDrop += new DragEventHandler(this.textBox_DragDrop);
             this.textBox_image_dst.DragEnter += new DragEventHandler(this.textBox_DragEnter);
             // 
@@ -1160,10 +1159,10 @@ namespace KP
             this.button_image_dst.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.button_image_dst.FlatStyle = FlatStyle.System;
             this.button_image_dst.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.button_image_dst.Location = new Point(0x1ac, 0xd0);
+            this.button_image_dst.Location = new Point(428, 208);
             this.button_image_dst.Name = "button_image_dst";
-            this.button_image_dst.Size = new Size(40, 0x15);
-            this.button_image_dst.TabIndex = 0x13;
+            this.button_image_dst.Size = new Size(40, 21);
+            this.button_image_dst.TabIndex = 19;
             this.button_image_dst.Text = "参照";
             this.button_image_dst.UseVisualStyleBackColor = false;
             this.button_image_dst.Click += new EventHandler(this.button_image_dst_Click);
@@ -1176,7 +1175,7 @@ namespace KP
             this.button10.FlatStyle = FlatStyle.Flat;
             this.button10.Font = new Font("MS UI Gothic", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.button10.ForeColor = Color.Gray;
-            this.button10.Location = new Point(0x184, 0x30);
+            this.button10.Location = new Point(388, 48);
             this.button10.Name = "button10";
             this.button10.Size = new Size(40, 20);
             this.button10.TabIndex = 2;
@@ -1190,9 +1189,9 @@ namespace KP
             this.label_image_interval.Anchor = ((AnchorStyles)(AnchorStyles.Top | AnchorStyles.Right));
             this.label_image_interval.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label_image_interval.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label_image_interval.Location = new Point(0x1bc, 0x70);
+            this.label_image_interval.Location = new Point(444, 112);
             this.label_image_interval.Name = "label_image_interval";
-            this.label_image_interval.Size = new Size(70, 0x18);
+            this.label_image_interval.Size = new Size(70, 24);
             this.label_image_interval.TabIndex = 12;
             this.label_image_interval.Text = "ネット画像の再表示頻度";
             this.label_image_interval.TextAlign = ContentAlignment.MiddleCenter;
@@ -1202,9 +1201,9 @@ namespace KP
             this.tabPage5.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.tabPage5.Controls.Add(this.groupBox4);
             this.tabPage5.Controls.Add(this.groupBox1);
-            this.tabPage5.Location = new Point(4, 0x17);
+            this.tabPage5.Location = new Point(4, 23);
             this.tabPage5.Name = "tabPage5";
-            this.tabPage5.Size = new Size(0x206, 0x105);
+            this.tabPage5.Size = new Size(518, 261);
             this.tabPage5.TabIndex = 4;
             this.tabPage5.Text = "表 示";
             // 
@@ -1218,9 +1217,9 @@ namespace KP
             this.groupBox4.Controls.Add(this.comboBox_margin);
             this.groupBox4.Controls.Add(this.label11);
             this.groupBox4.FlatStyle = FlatStyle.System;
-            this.groupBox4.Location = new Point(8, 0xac);
+            this.groupBox4.Location = new Point(8, 172);
             this.groupBox4.Name = "groupBox4";
-            this.groupBox4.Size = new Size(0x1f8, 0x48);
+            this.groupBox4.Size = new Size(504, 72);
             this.groupBox4.TabIndex = 1;
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "その他";
@@ -1230,9 +1229,9 @@ namespace KP
             this.checkBox_hide_start.BackColor = Color.FromArgb(224, 224, 224);
             this.checkBox_hide_start.FlatStyle = FlatStyle.System;
             this.checkBox_hide_start.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.checkBox_hide_start.Location = new Point(150, 0x10);
+            this.checkBox_hide_start.Location = new Point(150, 16);
             this.checkBox_hide_start.Name = "checkBox_hide_start";
-            this.checkBox_hide_start.Size = new Size(0x62, 0x13);
+            this.checkBox_hide_start.Size = new Size(98, 19);
             this.checkBox_hide_start.TabIndex = 2;
             this.checkBox_hide_start.Text = "起動時に隠す";
             this.checkBox_hide_start.TextAlign = ContentAlignment.MiddleCenter;
@@ -1244,7 +1243,7 @@ namespace KP
             this.label2.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.label2.Location = new Point(412, 20);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0x38, 0x10);
+            this.label2.Size = new Size(56, 16);
             this.label2.TabIndex = 5;
             this.label2.Text = "不透明度";
             this.label2.TextAlign = ContentAlignment.MiddleLeft;
@@ -1253,9 +1252,9 @@ namespace KP
             // 
             this.label_opacity.BackColor = Color.FromArgb(192, 255, 255);
             this.label_opacity.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label_opacity.Location = new Point(412, 0x26);
+            this.label_opacity.Location = new Point(412, 38);
             this.label_opacity.Name = "label_opacity";
-            this.label_opacity.Size = new Size(0x34, 0x11);
+            this.label_opacity.Size = new Size(52, 17);
             this.label_opacity.TabIndex = 7;
             this.label_opacity.Text = "100 %";
             this.label_opacity.TextAlign = ContentAlignment.MiddleCenter;
@@ -1263,11 +1262,11 @@ namespace KP
             // trackBar1
             // 
             this.trackBar1.BackColor = Color.LightGray;
-            this.trackBar1.Location = new Point(0x114, 0x10);
+            this.trackBar1.Location = new Point(276, 16);
             this.trackBar1.Maximum = 20;
             this.trackBar1.Minimum = 1;
             this.trackBar1.Name = "trackBar1";
-            this.trackBar1.Size = new Size(0x84, 0x2d);
+            this.trackBar1.Size = new Size(132, 45);
             this.trackBar1.TabIndex = 4;
             this.trackBar1.Value = 10;
             this.trackBar1.Scroll += new EventHandler(this.trackBar1_Scroll);
@@ -1279,7 +1278,7 @@ namespace KP
             this.checkBox_top_most.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.checkBox_top_most.Location = new Point(150, 40);
             this.checkBox_top_most.Name = "checkBox_top_most";
-            this.checkBox_top_most.Size = new Size(0x62, 0x13);
+            this.checkBox_top_most.Size = new Size(98, 19);
             this.checkBox_top_most.TabIndex = 3;
             this.checkBox_top_most.Text = "最前面に表示";
             this.checkBox_top_most.TextAlign = ContentAlignment.MiddleCenter;
@@ -1289,7 +1288,7 @@ namespace KP
             // 
             this.label11.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label11.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label11.Location = new Point(0x2c, 0x1c);
+            this.label11.Location = new Point(44, 28);
             this.label11.Name = "label11";
             this.label11.Size = new Size(40, 20);
             this.label11.TabIndex = 0;
@@ -1315,9 +1314,9 @@ namespace KP
             this.groupBox1.Controls.Add(this.button_fit_image_inv);
             this.groupBox1.Controls.Add(this.button_mag_reset);
             this.groupBox1.FlatStyle = FlatStyle.System;
-            this.groupBox1.Location = new Point(8, 0x10);
+            this.groupBox1.Location = new Point(8, 16);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new Size(0x1f8, 0x94);
+            this.groupBox1.Size = new Size(504, 148);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "位置と大きさ";
@@ -1326,9 +1325,9 @@ namespace KP
             // 
             this.checkBox_icon_img_hide.BackColor = Color.FromArgb(224, 224, 224);
             this.checkBox_icon_img_hide.FlatStyle = FlatStyle.System;
-            this.checkBox_icon_img_hide.Location = new Point(0xf6, 0x74);
+            this.checkBox_icon_img_hide.Location = new Point(246, 116);
             this.checkBox_icon_img_hide.Name = "checkBox_icon_img_hide";
-            this.checkBox_icon_img_hide.Size = new Size(190, 0x13);
+            this.checkBox_icon_img_hide.Size = new Size(190, 19);
             this.checkBox_icon_img_hide.TabIndex = 15;
             this.checkBox_icon_img_hide.Text = "アイコン時には 画像を表示しない";
             this.checkBox_icon_img_hide.TextAlign = ContentAlignment.MiddleCenter;
@@ -1338,9 +1337,9 @@ namespace KP
             // 
             this.label20.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label20.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label20.Location = new Point(0x54, 0x34);
+            this.label20.Location = new Point(84, 52);
             this.label20.Name = "label20";
-            this.label20.Size = new Size(0x34, 20);
+            this.label20.Size = new Size(52, 20);
             this.label20.TabIndex = 2;
             this.label20.Text = "Y位置";
             this.label20.TextAlign = ContentAlignment.MiddleCenter;
@@ -1348,9 +1347,9 @@ namespace KP
             // numericUpDown_X
             // 
             this.numericUpDown_X.Font = new Font("MS UI Gothic", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.numericUpDown_X.Location = new Point(0x88, 20);
-            this.numericUpDown_X.Maximum = new decimal(new int[] { 0x270f, 0, 0, 0 });
-            this.numericUpDown_X.Minimum = new decimal(new int[] { 0x270f, 0, 0, -2147483648 });
+            this.numericUpDown_X.Location = new Point(136, 20);
+            this.numericUpDown_X.Maximum = new decimal(new int[] { 9999, 0, 0, 0 });
+            this.numericUpDown_X.Minimum = new decimal(new int[] { 9999, 0, 0, -2147483648 });
             this.numericUpDown_X.Name = "numericUpDown_X";
             this.numericUpDown_X.Size = new Size(60, 20);
             this.numericUpDown_X.TabIndex = 1;
@@ -1362,9 +1361,9 @@ namespace KP
             // 
             this.label19.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label19.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label19.Location = new Point(0x54, 20);
+            this.label19.Location = new Point(84, 20);
             this.label19.Name = "label19";
-            this.label19.Size = new Size(0x34, 20);
+            this.label19.Size = new Size(52, 20);
             this.label19.TabIndex = 0;
             this.label19.Text = "X位置";
             this.label19.TextAlign = ContentAlignment.MiddleCenter;
@@ -1372,9 +1371,9 @@ namespace KP
             // numericUpDown_Y
             // 
             this.numericUpDown_Y.Font = new Font("MS UI Gothic", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.numericUpDown_Y.Location = new Point(0x88, 0x34);
-            this.numericUpDown_Y.Maximum = new decimal(new int[] { 0x270f, 0, 0, 0 });
-            this.numericUpDown_Y.Minimum = new decimal(new int[] { 0x270f, 0, 0, -2147483648 });
+            this.numericUpDown_Y.Location = new Point(136, 52);
+            this.numericUpDown_Y.Maximum = new decimal(new int[] { 9999, 0, 0, 0 });
+            this.numericUpDown_Y.Minimum = new decimal(new int[] { 9999, 0, 0, -2147483648 });
             this.numericUpDown_Y.Name = "numericUpDown_Y";
             this.numericUpDown_Y.Size = new Size(60, 20);
             this.numericUpDown_Y.TabIndex = 3;
@@ -1385,8 +1384,8 @@ namespace KP
             // numericUpDown_W
             // 
             this.numericUpDown_W.Font = new Font("MS UI Gothic", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.numericUpDown_W.Location = new Point(0x88, 0x54);
-            this.numericUpDown_W.Maximum = new decimal(new int[] { 0x270f, 0, 0, 0 });
+            this.numericUpDown_W.Location = new Point(136, 84);
+            this.numericUpDown_W.Maximum = new decimal(new int[] { 9999, 0, 0, 0 });
             this.numericUpDown_W.Name = "numericUpDown_W";
             this.numericUpDown_W.Size = new Size(60, 20);
             this.numericUpDown_W.TabIndex = 5;
@@ -1398,8 +1397,8 @@ namespace KP
             // numericUpDown_H
             // 
             this.numericUpDown_H.Font = new Font("MS UI Gothic", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.numericUpDown_H.Location = new Point(0x88, 0x74);
-            this.numericUpDown_H.Maximum = new decimal(new int[] { 0x270f, 0, 0, 0 });
+            this.numericUpDown_H.Location = new Point(136, 116);
+            this.numericUpDown_H.Maximum = new decimal(new int[] { 9999, 0, 0, 0 });
             this.numericUpDown_H.Name = "numericUpDown_H";
             this.numericUpDown_H.Size = new Size(60, 20);
             this.numericUpDown_H.TabIndex = 7;
@@ -1412,9 +1411,9 @@ namespace KP
             // 
             this.label18.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label18.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label18.Location = new Point(0x54, 0x54);
+            this.label18.Location = new Point(84, 84);
             this.label18.Name = "label18";
-            this.label18.Size = new Size(0x34, 20);
+            this.label18.Size = new Size(52, 20);
             this.label18.TabIndex = 4;
             this.label18.Text = "横 幅";
             this.label18.TextAlign = ContentAlignment.MiddleCenter;
@@ -1424,9 +1423,9 @@ namespace KP
             this.button_fit_image.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.button_fit_image.FlatStyle = FlatStyle.System;
             this.button_fit_image.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.button_fit_image.Location = new Point(400, 0x13);
+            this.button_fit_image.Location = new Point(400, 19);
             this.button_fit_image.Name = "button_fit_image";
-            this.button_fit_image.Size = new Size(0x30, 0x15);
+            this.button_fit_image.Size = new Size(48, 21);
             this.button_fit_image.TabIndex = 9;
             this.button_fit_image.Text = "実行";
             this.button_fit_image.UseVisualStyleBackColor = false;
@@ -1435,8 +1434,8 @@ namespace KP
             // numericUpDown_mag
             // 
             this.numericUpDown_mag.Font = new Font("MS UI Gothic", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.numericUpDown_mag.Location = new Point(0x156, 0x54);
-            this.numericUpDown_mag.Maximum = new decimal(new int[] { 0x3e8, 0, 0, 0 });
+            this.numericUpDown_mag.Location = new Point(342, 84);
+            this.numericUpDown_mag.Maximum = new decimal(new int[] { 1000, 0, 0, 0 });
             this.numericUpDown_mag.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.numericUpDown_mag.Name = "numericUpDown_mag";
             this.numericUpDown_mag.Size = new Size(50, 20);
@@ -1451,9 +1450,9 @@ namespace KP
             this.button_fit_image_inv.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.button_fit_image_inv.FlatStyle = FlatStyle.System;
             this.button_fit_image_inv.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.button_fit_image_inv.Location = new Point(400, 0x33);
+            this.button_fit_image_inv.Location = new Point(400, 51);
             this.button_fit_image_inv.Name = "button_fit_image_inv";
-            this.button_fit_image_inv.Size = new Size(0x30, 0x15);
+            this.button_fit_image_inv.Size = new Size(48, 21);
             this.button_fit_image_inv.TabIndex = 11;
             this.button_fit_image_inv.Text = "実行";
             this.button_fit_image_inv.UseVisualStyleBackColor = false;
@@ -1464,9 +1463,9 @@ namespace KP
             this.button_mag_reset.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.button_mag_reset.FlatStyle = FlatStyle.System;
             this.button_mag_reset.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.button_mag_reset.Location = new Point(400, 0x53);
+            this.button_mag_reset.Location = new Point(400, 83);
             this.button_mag_reset.Name = "button_mag_reset";
-            this.button_mag_reset.Size = new Size(0x30, 0x15);
+            this.button_mag_reset.Size = new Size(48, 21);
             this.button_mag_reset.TabIndex = 14;
             this.button_mag_reset.Text = "100%";
             this.button_mag_reset.UseVisualStyleBackColor = false;
@@ -1482,9 +1481,9 @@ namespace KP
             this.tabPage4.Controls.Add(this.groupBox_timer_action);
             this.tabPage4.Controls.Add(this.groupBox_timer_date);
             this.tabPage4.Controls.Add(this.label_act_time);
-            this.tabPage4.Location = new Point(4, 0x17);
+            this.tabPage4.Location = new Point(4, 23);
             this.tabPage4.Name = "tabPage4";
-            this.tabPage4.Size = new Size(0x206, 0x105);
+            this.tabPage4.Size = new Size(518, 261);
             this.tabPage4.TabIndex = 3;
             this.tabPage4.Text = "タイマ";
             // 
@@ -1495,9 +1494,9 @@ namespace KP
             this.label_timer_done.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label_timer_done.Font = new Font("ＭＳ ゴシック", 11.25f, FontStyle.Bold, GraphicsUnit.Point, 128);
             this.label_timer_done.ForeColor = Color.DeepPink;
-            this.label_timer_done.Location = new Point(0x1a3, 0x13);
+            this.label_timer_done.Location = new Point(419, 19);
             this.label_timer_done.Name = "label_timer_done";
-            this.label_timer_done.Size = new Size(0x4b, 15);
+            this.label_timer_done.Size = new Size(75, 15);
             this.label_timer_done.TabIndex = 3;
             this.label_timer_done.Text = "実行完了";
             this.label_timer_done.TextAlign = ContentAlignment.MiddleCenter;
@@ -1505,13 +1504,13 @@ namespace KP
             // label_time_now
             // 
             this.label_time_now.AutoSize = true;
-            this.label_time_now.BackColor = Color.FromArgb(0x40, 0x40, 0x40);
+            this.label_time_now.BackColor = Color.FromArgb(64, 64, 64);
             this.label_time_now.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.label_time_now.ForeColor = Color.Lime;
             this.label_time_now.Location = new Point(13, 6);
             this.label_time_now.Name = "label_time_now";
             this.label_time_now.Padding = new Padding(0, 1, 0, 0);
-            this.label_time_now.Size = new Size(0x8f, 13);
+            this.label_time_now.Size = new Size(143, 13);
             this.label_time_now.TabIndex = 0;
             this.label_time_now.Text = "現在 12月23日(土) 12:34";
             this.label_time_now.TextAlign = ContentAlignment.MiddleCenter;
@@ -1520,9 +1519,9 @@ namespace KP
             // 
             this.groupBox_timer_time.Controls.Add(this.tabControl_time);
             this.groupBox_timer_time.FlatStyle = FlatStyle.System;
-            this.groupBox_timer_time.Location = new Point(280, 0x24);
+            this.groupBox_timer_time.Location = new Point(280, 36);
             this.groupBox_timer_time.Name = "groupBox_timer_time";
-            this.groupBox_timer_time.Size = new Size(230, 0x61);
+            this.groupBox_timer_time.Size = new Size(230, 97);
             this.groupBox_timer_time.TabIndex = 5;
             this.groupBox_timer_time.TabStop = false;
             this.groupBox_timer_time.Text = "2. 時刻の指定";
@@ -1532,11 +1531,11 @@ namespace KP
             this.tabControl_time.Appearance = TabAppearance.Buttons;
             this.tabControl_time.Controls.Add(this.tabPage_time_absolute);
             this.tabControl_time.Controls.Add(this.tabPage_time_interval);
-            this.tabControl_time.ItemSize = new Size(0x5d, 20);
-            this.tabControl_time.Location = new Point(0x12, 0x10);
+            this.tabControl_time.ItemSize = new Size(93, 20);
+            this.tabControl_time.Location = new Point(18, 16);
             this.tabControl_time.Name = "tabControl_time";
             this.tabControl_time.SelectedIndex = 0;
-            this.tabControl_time.Size = new Size(0xc2, 80);
+            this.tabControl_time.Size = new Size(194, 80);
             this.tabControl_time.SizeMode = TabSizeMode.Fixed;
             this.tabControl_time.TabIndex = 0;
             // 
@@ -1550,18 +1549,18 @@ namespace KP
             this.tabPage_time_absolute.Controls.Add(this.comboBox_time_M);
             this.tabPage_time_absolute.Controls.Add(this.label_time_H);
             this.tabPage_time_absolute.Controls.Add(this.label_time_M);
-            this.tabPage_time_absolute.Location = new Point(4, 0x18);
+            this.tabPage_time_absolute.Location = new Point(4, 24);
             this.tabPage_time_absolute.Name = "tabPage_time_absolute";
-            this.tabPage_time_absolute.Size = new Size(0xba, 0x34);
+            this.tabPage_time_absolute.Size = new Size(186, 52);
             this.tabPage_time_absolute.TabIndex = 0;
             this.tabPage_time_absolute.Text = "1日1回";
             // 
             // button_set_time_add1
             // 
             this.button_set_time_add1.FlatStyle = FlatStyle.System;
-            this.button_set_time_add1.Location = new Point(0x94, 0x1a);
+            this.button_set_time_add1.Location = new Point(148, 26);
             this.button_set_time_add1.Name = "button_set_time_add1";
-            this.button_set_time_add1.Size = new Size(0x22, 20);
+            this.button_set_time_add1.Size = new Size(34, 20);
             this.button_set_time_add1.TabIndex = 6;
             this.button_set_time_add1.Text = "+1分";
             this.button_set_time_add1.UseVisualStyleBackColor = true;
@@ -1570,9 +1569,9 @@ namespace KP
             // button_set_time_sub1
             // 
             this.button_set_time_sub1.FlatStyle = FlatStyle.System;
-            this.button_set_time_sub1.Location = new Point(0x70, 0x1a);
+            this.button_set_time_sub1.Location = new Point(112, 26);
             this.button_set_time_sub1.Name = "button_set_time_sub1";
-            this.button_set_time_sub1.Size = new Size(0x22, 20);
+            this.button_set_time_sub1.Size = new Size(34, 20);
             this.button_set_time_sub1.TabIndex = 5;
             this.button_set_time_sub1.Text = "-1分";
             this.button_set_time_sub1.UseVisualStyleBackColor = true;
@@ -1581,7 +1580,7 @@ namespace KP
             // button_set_now_time
             // 
             this.button_set_now_time.FlatStyle = FlatStyle.System;
-            this.button_set_now_time.Location = new Point(0x70, 4);
+            this.button_set_now_time.Location = new Point(112, 4);
             this.button_set_now_time.Name = "button_set_now_time";
             this.button_set_now_time.Size = new Size(70, 20);
             this.button_set_now_time.TabIndex = 4;
@@ -1596,8 +1595,8 @@ namespace KP
                 "00", "01", "02", "03", "04", "05", "06", "07", "08", "09", "10", "11", "12", "13", "14", "15", 
                 "16", "17", "18", "19", "20", "21", "22", "23"
              });
-            this.comboBox_time_H.Location = new Point(6, 0x19);
-            this.comboBox_time_H.MaxDropDownItems = 0x18;
+            this.comboBox_time_H.Location = new Point(6, 25);
+            this.comboBox_time_H.MaxDropDownItems = 24;
             this.comboBox_time_H.Name = "comboBox_time_H";
             this.comboBox_time_H.Size = new Size(40, 20);
             this.comboBox_time_H.TabIndex = 2;
@@ -1606,8 +1605,8 @@ namespace KP
             // 
             this.comboBox_time_M.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.comboBox_time_M.Items.AddRange(new object[] { "00", "10", "20", "30", "40", "50" });
-            this.comboBox_time_M.Location = new Point(0x3a, 0x19);
-            this.comboBox_time_M.MaxDropDownItems = 0x10;
+            this.comboBox_time_M.Location = new Point(58, 25);
+            this.comboBox_time_M.MaxDropDownItems = 16;
             this.comboBox_time_M.Name = "comboBox_time_M";
             this.comboBox_time_M.Size = new Size(40, 20);
             this.comboBox_time_M.TabIndex = 3;
@@ -1619,7 +1618,7 @@ namespace KP
             this.label_time_H.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.label_time_H.Location = new Point(12, 9);
             this.label_time_H.Name = "label_time_H";
-            this.label_time_H.Size = new Size(0x11, 12);
+            this.label_time_H.Size = new Size(17, 12);
             this.label_time_H.TabIndex = 0;
             this.label_time_H.Text = "時";
             // 
@@ -1628,9 +1627,9 @@ namespace KP
             this.label_time_M.AutoSize = true;
             this.label_time_M.BackColor = Color.FromArgb(224, 224, 224);
             this.label_time_M.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label_time_M.Location = new Point(0x40, 9);
+            this.label_time_M.Location = new Point(64, 9);
             this.label_time_M.Name = "label_time_M";
-            this.label_time_M.Size = new Size(0x11, 12);
+            this.label_time_M.Size = new Size(17, 12);
             this.label_time_M.TabIndex = 1;
             this.label_time_M.Text = "分";
             // 
@@ -1639,18 +1638,18 @@ namespace KP
             this.tabPage_time_interval.BackColor = Color.FromArgb(224, 224, 224);
             this.tabPage_time_interval.Controls.Add(this.label30);
             this.tabPage_time_interval.Controls.Add(this.comboBox_time_I);
-            this.tabPage_time_interval.Location = new Point(4, 0x18);
+            this.tabPage_time_interval.Location = new Point(4, 24);
             this.tabPage_time_interval.Name = "tabPage_time_interval";
-            this.tabPage_time_interval.Size = new Size(0xba, 0x34);
+            this.tabPage_time_interval.Size = new Size(186, 52);
             this.tabPage_time_interval.TabIndex = 1;
             this.tabPage_time_interval.Text = "周 期";
             // 
             // label30
             // 
             this.label30.AutoSize = true;
-            this.label30.Location = new Point(0x77, 0x1d);
+            this.label30.Location = new Point(119, 29);
             this.label30.Name = "label30";
-            this.label30.Size = new Size(0x11, 12);
+            this.label30.Size = new Size(17, 12);
             this.label30.TabIndex = 3;
             this.label30.Text = "毎";
             // 
@@ -1658,7 +1657,7 @@ namespace KP
             // 
             this.comboBox_time_I.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.comboBox_time_I.Items.AddRange(new object[] { "1分", "2分", "3分", "5分", "10分", "20分", "30分", "1時間", "2時間", "3時間", "4時間", "6時間", "8時間", "12時間" });
-            this.comboBox_time_I.Location = new Point(0x37, 0x19);
+            this.comboBox_time_I.Location = new Point(55, 25);
             this.comboBox_time_I.MaxDropDownItems = 20;
             this.comboBox_time_I.Name = "comboBox_time_I";
             this.comboBox_time_I.Size = new Size(60, 20);
@@ -1666,13 +1665,13 @@ namespace KP
             // 
             // checkBox_timer_enable
             // 
-            this.checkBox_timer_enable.BackColor = Color.FromArgb(0xff, 0xff, 0xc0);
+            this.checkBox_timer_enable.BackColor = Color.FromArgb(255, 255, 192);
             this.checkBox_timer_enable.FlatStyle = FlatStyle.System;
             this.checkBox_timer_enable.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.checkBox_timer_enable.Location = new Point(0xc6, 7);
+            this.checkBox_timer_enable.Location = new Point(198, 7);
             this.checkBox_timer_enable.Name = "checkBox_timer_enable";
             this.checkBox_timer_enable.Padding = new Padding(3);
-            this.checkBox_timer_enable.Size = new Size(130, 0x13);
+            this.checkBox_timer_enable.Size = new Size(130, 19);
             this.checkBox_timer_enable.TabIndex = 1;
             this.checkBox_timer_enable.Text = "タイマ機能を使う　";
             this.checkBox_timer_enable.TextAlign = ContentAlignment.MiddleCenter;
@@ -1699,9 +1698,9 @@ namespace KP
             this.groupBox_timer_action.Controls.Add(this.label13);
             this.groupBox_timer_action.Controls.Add(this.label12);
             this.groupBox_timer_action.FlatStyle = FlatStyle.System;
-            this.groupBox_timer_action.Location = new Point(8, 0x8a);
+            this.groupBox_timer_action.Location = new Point(8, 138);
             this.groupBox_timer_action.Name = "groupBox_timer_action";
-            this.groupBox_timer_action.Size = new Size(0x1f6, 0x72);
+            this.groupBox_timer_action.Size = new Size(502, 114);
             this.groupBox_timer_action.TabIndex = 6;
             this.groupBox_timer_action.TabStop = false;
             this.groupBox_timer_action.Text = "3. アクション";
@@ -1709,10 +1708,10 @@ namespace KP
             // linkLabel_sound
             // 
             this.linkLabel_sound.AutoSize = true;
-            this.linkLabel_sound.Location = new Point(0x19c, 0x5c);
+            this.linkLabel_sound.Location = new Point(412, 92);
             this.linkLabel_sound.Name = "linkLabel_sound";
-            this.linkLabel_sound.Size = new Size(0x42, 12);
-            this.linkLabel_sound.TabIndex = 0x10;
+            this.linkLabel_sound.Size = new Size(66, 12);
+            this.linkLabel_sound.TabIndex = 16;
             this.linkLabel_sound.TabStop = true;
             this.linkLabel_sound.Text = "サウンド設定";
             this.linkLabel_sound.VisitedLinkColor = Color.Blue;
@@ -1722,9 +1721,9 @@ namespace KP
             // 
             this.radioButton_t_win_size_hide.AutoSize = true;
             this.radioButton_t_win_size_hide.BackColor = Color.FromArgb(224, 224, 224);
-            this.radioButton_t_win_size_hide.Location = new Point(0x154, 90);
+            this.radioButton_t_win_size_hide.Location = new Point(340, 90);
             this.radioButton_t_win_size_hide.Name = "radioButton_t_win_size_hide";
-            this.radioButton_t_win_size_hide.Size = new Size(0x3b, 0x10);
+            this.radioButton_t_win_size_hide.Size = new Size(59, 16);
             this.radioButton_t_win_size_hide.TabIndex = 15;
             this.radioButton_t_win_size_hide.Text = "非表示";
             this.radioButton_t_win_size_hide.UseVisualStyleBackColor = false;
@@ -1733,9 +1732,9 @@ namespace KP
             // 
             this.radioButton_t_win_size_max.AutoSize = true;
             this.radioButton_t_win_size_max.BackColor = Color.FromArgb(224, 224, 224);
-            this.radioButton_t_win_size_max.Location = new Point(0x112, 90);
+            this.radioButton_t_win_size_max.Location = new Point(274, 90);
             this.radioButton_t_win_size_max.Name = "radioButton_t_win_size_max";
-            this.radioButton_t_win_size_max.Size = new Size(0x3b, 0x10);
+            this.radioButton_t_win_size_max.Size = new Size(59, 16);
             this.radioButton_t_win_size_max.TabIndex = 14;
             this.radioButton_t_win_size_max.Text = "最大化";
             this.radioButton_t_win_size_max.UseVisualStyleBackColor = false;
@@ -1744,9 +1743,9 @@ namespace KP
             // 
             this.checkBox_timer_late_enable.BackColor = Color.FromArgb(224, 224, 224);
             this.checkBox_timer_late_enable.FlatStyle = FlatStyle.System;
-            this.checkBox_timer_late_enable.Location = new Point(0x144, 15);
+            this.checkBox_timer_late_enable.Location = new Point(324, 15);
             this.checkBox_timer_late_enable.Name = "checkBox_timer_late_enable";
-            this.checkBox_timer_late_enable.Size = new Size(0x7e, 0x10);
+            this.checkBox_timer_late_enable.Size = new Size(126, 16);
             this.checkBox_timer_late_enable.TabIndex = 2;
             this.checkBox_timer_late_enable.Text = "遅刻でも実行＠起動";
             this.checkBox_timer_late_enable.UseVisualStyleBackColor = false;
@@ -1757,7 +1756,7 @@ namespace KP
             this.checkBox_timer_blink_enable.FlatStyle = FlatStyle.System;
             this.checkBox_timer_blink_enable.Location = new Point(200, 15);
             this.checkBox_timer_blink_enable.Name = "checkBox_timer_blink_enable";
-            this.checkBox_timer_blink_enable.Size = new Size(0x74, 0x10);
+            this.checkBox_timer_blink_enable.Size = new Size(116, 16);
             this.checkBox_timer_blink_enable.TabIndex = 1;
             this.checkBox_timer_blink_enable.Text = "小窓を点滅モードに";
             this.checkBox_timer_blink_enable.UseVisualStyleBackColor = false;
@@ -1766,9 +1765,9 @@ namespace KP
             // 
             this.radioButton_t_win_size_min.AutoSize = true;
             this.radioButton_t_win_size_min.BackColor = Color.FromArgb(224, 224, 224);
-            this.radioButton_t_win_size_min.Location = new Point(0xd0, 90);
+            this.radioButton_t_win_size_min.Location = new Point(208, 90);
             this.radioButton_t_win_size_min.Name = "radioButton_t_win_size_min";
-            this.radioButton_t_win_size_min.Size = new Size(0x3b, 0x10);
+            this.radioButton_t_win_size_min.Size = new Size(59, 16);
             this.radioButton_t_win_size_min.TabIndex = 13;
             this.radioButton_t_win_size_min.Text = "最小化";
             this.radioButton_t_win_size_min.UseVisualStyleBackColor = false;
@@ -1777,9 +1776,9 @@ namespace KP
             // 
             this.checkBox_timer_message_enable.BackColor = Color.FromArgb(224, 224, 224);
             this.checkBox_timer_message_enable.FlatStyle = FlatStyle.System;
-            this.checkBox_timer_message_enable.Location = new Point(0x3a, 15);
+            this.checkBox_timer_message_enable.Location = new Point(58, 15);
             this.checkBox_timer_message_enable.Name = "checkBox_timer_message_enable";
-            this.checkBox_timer_message_enable.Size = new Size(0x86, 0x10);
+            this.checkBox_timer_message_enable.Size = new Size(134, 16);
             this.checkBox_timer_message_enable.TabIndex = 0;
             this.checkBox_timer_message_enable.Text = "メッセージボックスを表示";
             this.checkBox_timer_message_enable.UseVisualStyleBackColor = false;
@@ -1788,9 +1787,9 @@ namespace KP
             // 
             this.textBox_timer_app_arg.AllowDrop = true;
             this.textBox_timer_app_arg.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.textBox_timer_app_arg.Location = new Point(0x3a, 0x3f);
+            this.textBox_timer_app_arg.Location = new Point(58, 63);
             this.textBox_timer_app_arg.Name = "textBox_timer_app_arg";
-            this.textBox_timer_app_arg.Size = new Size(350, 0x13);
+            this.textBox_timer_app_arg.Size = new Size(350, 19);
             this.textBox_timer_app_arg.TabIndex = 8;
             this.textBox_timer_app_arg.TextChanged += new EventHandler(this.textBox_timer_app_arg_TextChanged);
             this.textBox_timer_app_arg.DragDrop += new DragEventHandler(this.textBox_timer_app_arg_DragDrop);
@@ -1801,9 +1800,9 @@ namespace KP
             this.radioButton_t_win_size_normal.AutoSize = true;
             this.radioButton_t_win_size_normal.BackColor = Color.FromArgb(224, 224, 224);
             this.radioButton_t_win_size_normal.Checked = true;
-            this.radioButton_t_win_size_normal.Location = new Point(0x7e, 90);
+            this.radioButton_t_win_size_normal.Location = new Point(126, 90);
             this.radioButton_t_win_size_normal.Name = "radioButton_t_win_size_normal";
-            this.radioButton_t_win_size_normal.Size = new Size(0x4c, 0x10);
+            this.radioButton_t_win_size_normal.Size = new Size(76, 16);
             this.radioButton_t_win_size_normal.TabIndex = 12;
             this.radioButton_t_win_size_normal.TabStop = true;
             this.radioButton_t_win_size_normal.Text = "通常サイズ";
@@ -1813,9 +1812,9 @@ namespace KP
             // 
             this.button_timer_sound_play.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.button_timer_sound_play.FlatStyle = FlatStyle.System;
-            this.button_timer_sound_play.Location = new Point(0x1c8, 0x3f);
+            this.button_timer_sound_play.Location = new Point(456, 63);
             this.button_timer_sound_play.Name = "button_timer_sound_play";
-            this.button_timer_sound_play.Size = new Size(40, 0x15);
+            this.button_timer_sound_play.Size = new Size(40, 21);
             this.button_timer_sound_play.TabIndex = 10;
             this.button_timer_sound_play.Text = "再生";
             this.button_timer_sound_play.UseVisualStyleBackColor = false;
@@ -1826,9 +1825,9 @@ namespace KP
             // 
             this.button_command_help2.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.button_command_help2.FlatStyle = FlatStyle.System;
-            this.button_command_help2.Location = new Point(0x1c8, 0x26);
+            this.button_command_help2.Location = new Point(456, 38);
             this.button_command_help2.Name = "button_command_help2";
-            this.button_command_help2.Size = new Size(40, 0x15);
+            this.button_command_help2.Size = new Size(40, 21);
             this.button_command_help2.TabIndex = 6;
             this.button_command_help2.Text = "HELP";
             this.button_command_help2.UseVisualStyleBackColor = false;
@@ -1838,9 +1837,9 @@ namespace KP
             // 
             this.button_timer_app_sel.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.button_timer_app_sel.FlatStyle = FlatStyle.System;
-            this.button_timer_app_sel.Location = new Point(0x19c, 0x26);
+            this.button_timer_app_sel.Location = new Point(412, 38);
             this.button_timer_app_sel.Name = "button_timer_app_sel";
-            this.button_timer_app_sel.Size = new Size(40, 0x15);
+            this.button_timer_app_sel.Size = new Size(40, 21);
             this.button_timer_app_sel.TabIndex = 5;
             this.button_timer_app_sel.Text = "参照";
             this.button_timer_app_sel.UseVisualStyleBackColor = false;
@@ -1850,9 +1849,9 @@ namespace KP
             // 
             this.label_t_win_size.BackColor = Color.FromArgb(224, 224, 224);
             this.label_t_win_size.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label_t_win_size.Location = new Point(0x3a, 0x59);
+            this.label_t_win_size.Location = new Point(58, 89);
             this.label_t_win_size.Name = "label_t_win_size";
-            this.label_t_win_size.Size = new Size(350, 0x13);
+            this.label_t_win_size.Size = new Size(350, 19);
             this.label_t_win_size.TabIndex = 11;
             this.label_t_win_size.Text = "　ウィンドウ";
             this.label_t_win_size.TextAlign = ContentAlignment.MiddleLeft;
@@ -1861,9 +1860,9 @@ namespace KP
             // 
             this.textBox_timer_app.AllowDrop = true;
             this.textBox_timer_app.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.textBox_timer_app.Location = new Point(0x3a, 0x26);
+            this.textBox_timer_app.Location = new Point(58, 38);
             this.textBox_timer_app.Name = "textBox_timer_app";
-            this.textBox_timer_app.Size = new Size(350, 0x13);
+            this.textBox_timer_app.Size = new Size(350, 19);
             this.textBox_timer_app.TabIndex = 4;
             this.textBox_timer_app.TextChanged += new EventHandler(this.textBox_timer_app_TextChanged);
             this.textBox_timer_app.DragDrop += new DragEventHandler(this.textBox_timer_app_DragDrop);
@@ -1874,9 +1873,9 @@ namespace KP
             this.label13.AutoSize = true;
             this.label13.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label13.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label13.Location = new Point(0x1b, 0x42);
+            this.label13.Location = new Point(27, 66);
             this.label13.Name = "label13";
-            this.label13.Size = new Size(0x1d, 12);
+            this.label13.Size = new Size(29, 12);
             this.label13.TabIndex = 7;
             this.label13.Text = "引数";
             // 
@@ -1885,9 +1884,9 @@ namespace KP
             this.label12.AutoSize = true;
             this.label12.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label12.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label12.Location = new Point(14, 0x29);
+            this.label12.Location = new Point(14, 41);
             this.label12.Name = "label12";
-            this.label12.Size = new Size(0x2a, 12);
+            this.label12.Size = new Size(42, 12);
             this.label12.TabIndex = 3;
             this.label12.Text = "アプリ名";
             // 
@@ -1895,9 +1894,9 @@ namespace KP
             // 
             this.groupBox_timer_date.Controls.Add(this.tabControl_date);
             this.groupBox_timer_date.FlatStyle = FlatStyle.System;
-            this.groupBox_timer_date.Location = new Point(8, 0x24);
+            this.groupBox_timer_date.Location = new Point(8, 36);
             this.groupBox_timer_date.Name = "groupBox_timer_date";
-            this.groupBox_timer_date.Size = new Size(0xfe, 0x61);
+            this.groupBox_timer_date.Size = new Size(254, 97);
             this.groupBox_timer_date.TabIndex = 4;
             this.groupBox_timer_date.TabStop = false;
             this.groupBox_timer_date.Text = "1. 日付の指定";
@@ -1908,11 +1907,11 @@ namespace KP
             this.tabControl_date.Controls.Add(this.tabPage_YMD);
             this.tabControl_date.Controls.Add(this.tabPage_D);
             this.tabControl_date.Controls.Add(this.tabPage_youbi);
-            this.tabControl_date.ItemSize = new Size(0x44, 20);
-            this.tabControl_date.Location = new Point(20, 0x10);
+            this.tabControl_date.ItemSize = new Size(68, 20);
+            this.tabControl_date.Location = new Point(20, 16);
             this.tabControl_date.Name = "tabControl_date";
             this.tabControl_date.SelectedIndex = 0;
-            this.tabControl_date.Size = new Size(0xda, 80);
+            this.tabControl_date.Size = new Size(218, 80);
             this.tabControl_date.SizeMode = TabSizeMode.Fixed;
             this.tabControl_date.TabIndex = 0;
             // 
@@ -1923,9 +1922,9 @@ namespace KP
             this.tabPage_YMD.Controls.Add(this.button_set_day_add1);
             this.tabPage_YMD.Controls.Add(this.button_set_now_day);
             this.tabPage_YMD.Controls.Add(this.button_set_day_sub1);
-            this.tabPage_YMD.Location = new Point(4, 0x18);
+            this.tabPage_YMD.Location = new Point(4, 24);
             this.tabPage_YMD.Name = "tabPage_YMD";
-            this.tabPage_YMD.Size = new Size(210, 0x34);
+            this.tabPage_YMD.Size = new Size(210, 52);
             this.tabPage_YMD.TabIndex = 0;
             this.tabPage_YMD.Text = "年月日";
             // 
@@ -1933,17 +1932,17 @@ namespace KP
             // 
             this.dateTimePicker1.CalendarFont = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.dateTimePicker1.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.dateTimePicker1.Location = new Point(0x10, 0x19);
+            this.dateTimePicker1.Location = new Point(16, 25);
             this.dateTimePicker1.Name = "dateTimePicker1";
-            this.dateTimePicker1.Size = new Size(110, 0x13);
+            this.dateTimePicker1.Size = new Size(110, 19);
             this.dateTimePicker1.TabIndex = 0;
             // 
             // button_set_day_add1
             // 
             this.button_set_day_add1.FlatStyle = FlatStyle.System;
-            this.button_set_day_add1.Location = new Point(0xac, 0x1a);
+            this.button_set_day_add1.Location = new Point(172, 26);
             this.button_set_day_add1.Name = "button_set_day_add1";
-            this.button_set_day_add1.Size = new Size(0x22, 20);
+            this.button_set_day_add1.Size = new Size(34, 20);
             this.button_set_day_add1.TabIndex = 3;
             this.button_set_day_add1.Text = "+1日";
             this.button_set_day_add1.UseVisualStyleBackColor = true;
@@ -1952,7 +1951,7 @@ namespace KP
             // button_set_now_day
             // 
             this.button_set_now_day.FlatStyle = FlatStyle.System;
-            this.button_set_now_day.Location = new Point(0x88, 4);
+            this.button_set_now_day.Location = new Point(136, 4);
             this.button_set_now_day.Name = "button_set_now_day";
             this.button_set_now_day.Size = new Size(70, 20);
             this.button_set_now_day.TabIndex = 1;
@@ -1963,9 +1962,9 @@ namespace KP
             // button_set_day_sub1
             // 
             this.button_set_day_sub1.FlatStyle = FlatStyle.System;
-            this.button_set_day_sub1.Location = new Point(0x88, 0x1a);
+            this.button_set_day_sub1.Location = new Point(136, 26);
             this.button_set_day_sub1.Name = "button_set_day_sub1";
-            this.button_set_day_sub1.Size = new Size(0x22, 20);
+            this.button_set_day_sub1.Size = new Size(34, 20);
             this.button_set_day_sub1.TabIndex = 2;
             this.button_set_day_sub1.Text = "-1日";
             this.button_set_day_sub1.UseVisualStyleBackColor = true;
@@ -1976,9 +1975,9 @@ namespace KP
             this.tabPage_D.BackColor = Color.FromArgb(224, 224, 224);
             this.tabPage_D.Controls.Add(this.comboBox_day);
             this.tabPage_D.Controls.Add(this.label29);
-            this.tabPage_D.Location = new Point(4, 0x18);
+            this.tabPage_D.Location = new Point(4, 24);
             this.tabPage_D.Name = "tabPage_D";
-            this.tabPage_D.Size = new Size(210, 0x34);
+            this.tabPage_D.Size = new Size(210, 52);
             this.tabPage_D.TabIndex = 1;
             this.tabPage_D.Text = "毎月日";
             // 
@@ -1989,8 +1988,8 @@ namespace KP
                 "毎日", "1日", "2日", "3日", "4日", "5日", "6日", "7日", "8日", "9日", "10日", "11日", "12日", "13日", "14日", "15日", 
                 "16日", "17日", "18日", "19日", "20日", "21日", "22日", "23日", "24日", "25日", "26日", "27日", "28日", "29日", "30日", "31日", "月末日"
              });
-            this.comboBox_day.Location = new Point(0x6d, 0x19);
-            this.comboBox_day.MaxDropDownItems = 0x21;
+            this.comboBox_day.Location = new Point(109, 25);
+            this.comboBox_day.MaxDropDownItems = 33;
             this.comboBox_day.Name = "comboBox_day";
             this.comboBox_day.Size = new Size(60, 20);
             this.comboBox_day.TabIndex = 2;
@@ -1998,9 +1997,9 @@ namespace KP
             // label29
             // 
             this.label29.AutoSize = true;
-            this.label29.Location = new Point(0x1f, 0x1d);
+            this.label29.Location = new Point(31, 29);
             this.label29.Name = "label29";
-            this.label29.Size = new Size(0x4b, 12);
+            this.label29.Size = new Size(75, 12);
             this.label29.TabIndex = 3;
             this.label29.Text = "毎月の指定日";
             // 
@@ -2008,22 +2007,22 @@ namespace KP
             // 
             this.tabPage_youbi.BackColor = Color.FromArgb(224, 224, 224);
             this.tabPage_youbi.Controls.Add(this.groupBox_date_youbi);
-            this.tabPage_youbi.Location = new Point(4, 0x18);
+            this.tabPage_youbi.Location = new Point(4, 24);
             this.tabPage_youbi.Name = "tabPage_youbi";
-            this.tabPage_youbi.Size = new Size(210, 0x34);
+            this.tabPage_youbi.Size = new Size(210, 52);
             this.tabPage_youbi.TabIndex = 2;
             this.tabPage_youbi.Text = "毎曜日";
             // 
             // label_act_time
             // 
             this.label_act_time.AutoSize = true;
-            this.label_act_time.BackColor = Color.FromArgb(0x40, 0x40, 0x40);
+            this.label_act_time.BackColor = Color.FromArgb(64, 64, 64);
             this.label_act_time.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.label_act_time.ForeColor = Color.Lime;
-            this.label_act_time.Location = new Point(0x16a, 6);
+            this.label_act_time.Location = new Point(362, 6);
             this.label_act_time.Name = "label_act_time";
             this.label_act_time.Padding = new Padding(0, 1, 0, 0);
-            this.label_act_time.Size = new Size(0x8f, 13);
+            this.label_act_time.Size = new Size(143, 13);
             this.label_act_time.TabIndex = 2;
             this.label_act_time.Text = "予定 12月23日(土) 12:34";
             this.label_act_time.TextAlign = ContentAlignment.MiddleCenter;
@@ -2037,9 +2036,9 @@ namespace KP
             this.tabPage3.Controls.Add(this.textBox_group_name);
             this.tabPage3.Controls.Add(this.label24);
             this.tabPage3.Font = new Font("MS UI Gothic", 9.75f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.tabPage3.Location = new Point(4, 0x17);
+            this.tabPage3.Location = new Point(4, 23);
             this.tabPage3.Name = "tabPage3";
-            this.tabPage3.Size = new Size(0x206, 0x105);
+            this.tabPage3.Size = new Size(518, 261);
             this.tabPage3.TabIndex = 2;
             this.tabPage3.Text = "オプション";
             // 
@@ -2047,10 +2046,10 @@ namespace KP
             // 
             this.label4.AutoSize = true;
             this.label4.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label4.ForeColor = Color.FromArgb(0xff, 0x80, 0);
-            this.label4.Location = new Point(0x157, 13);
+            this.label4.ForeColor = Color.FromArgb(255, 128, 0);
+            this.label4.Location = new Point(343, 13);
             this.label4.Name = "label4";
-            this.label4.Size = new Size(0x4b, 12);
+            this.label4.Size = new Size(75, 12);
             this.label4.TabIndex = 10;
             this.label4.Text = "← 必須でない";
             // 
@@ -2061,7 +2060,7 @@ namespace KP
             this.groupBox3.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.groupBox3.Location = new Point(8, 130);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new Size(0x1f6, 0x7a);
+            this.groupBox3.Size = new Size(502, 122);
             this.groupBox3.TabIndex = 9;
             this.groupBox3.TabStop = false;
             this.groupBox3.Text = "特殊機能の選択";
@@ -2078,8 +2077,8 @@ namespace KP
             this.tabControl_special.Controls.Add(this.tabPage_view);
             this.tabControl_special.Controls.Add(this.tabPage_URL);
             this.tabControl_special.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.tabControl_special.ItemSize = new Size(0x70, 0x13);
-            this.tabControl_special.Location = new Point(0x16, 0x10);
+            this.tabControl_special.ItemSize = new Size(112, 19);
+            this.tabControl_special.Location = new Point(22, 16);
             this.tabControl_special.Multiline = true;
             this.tabControl_special.Name = "tabControl_special";
             this.tabControl_special.Padding = new Point(0, 0);
@@ -2094,18 +2093,18 @@ namespace KP
             // 
             this.tabPage_normal.BackColor = Color.FromArgb(224, 224, 224);
             this.tabPage_normal.Controls.Add(this.label9);
-            this.tabPage_normal.Location = new Point(4, 0x2d);
+            this.tabPage_normal.Location = new Point(4, 45);
             this.tabPage_normal.Name = "tabPage_normal";
-            this.tabPage_normal.Size = new Size(0x1c4, 0x37);
+            this.tabPage_normal.Size = new Size(452, 55);
             this.tabPage_normal.TabIndex = 0;
             this.tabPage_normal.Text = "普通表示";
             // 
             // label9
             // 
             this.label9.BackColor = Color.FromArgb(192, 255, 255);
-            this.label9.Location = new Point(0x71, 0x11);
+            this.label9.Location = new Point(113, 17);
             this.label9.Name = "label9";
-            this.label9.Size = new Size(0xe2, 20);
+            this.label9.Size = new Size(226, 20);
             this.label9.TabIndex = 0;
             this.label9.Text = "（　特殊機能　なし　）";
             this.label9.TextAlign = ContentAlignment.MiddleCenter;
@@ -2115,9 +2114,9 @@ namespace KP
             this.tabPage_memory.BackColor = Color.FromArgb(224, 224, 224);
             this.tabPage_memory.Controls.Add(this.comboBox_memory);
             this.tabPage_memory.Controls.Add(this.label25);
-            this.tabPage_memory.Location = new Point(4, 0x2d);
+            this.tabPage_memory.Location = new Point(4, 45);
             this.tabPage_memory.Name = "tabPage_memory";
-            this.tabPage_memory.Size = new Size(0x1c4, 0x37);
+            this.tabPage_memory.Size = new Size(452, 55);
             this.tabPage_memory.TabIndex = 3;
             this.tabPage_memory.Text = "空きメモリ量";
             // 
@@ -2125,7 +2124,7 @@ namespace KP
             // 
             this.comboBox_memory.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.comboBox_memory.Items.AddRange(new object[] { "物理メモリ", "物理メモリ(タイトルなし)", "物理メモリ(グラフのみ表示)", "仮想メモリ", "仮想メモリ(タイトルなし)", "仮想メモリ(グラフのみ表示)", "物理メモリ<改行1つ>仮想メモリ", "物理メモリ<改行2つ>仮想メモリ" });
-            this.comboBox_memory.Location = new Point(0x88, 0x11);
+            this.comboBox_memory.Location = new Point(136, 17);
             this.comboBox_memory.Name = "comboBox_memory";
             this.comboBox_memory.Size = new Size(180, 20);
             this.comboBox_memory.TabIndex = 1;
@@ -2135,9 +2134,9 @@ namespace KP
             this.label25.AutoSize = true;
             this.label25.BackColor = Color.FromArgb(224, 224, 224);
             this.label25.FlatStyle = FlatStyle.System;
-            this.label25.Location = new Point(0x140, 0x15);
+            this.label25.Location = new Point(320, 21);
             this.label25.Name = "label25";
-            this.label25.Size = new Size(0x35, 12);
+            this.label25.Size = new Size(53, 12);
             this.label25.TabIndex = 2;
             this.label25.Text = "表示形式";
             this.label25.TextAlign = ContentAlignment.MiddleLeft;
@@ -2147,16 +2146,16 @@ namespace KP
             this.tabPage_HDD.BackColor = Color.FromArgb(224, 224, 224);
             this.tabPage_HDD.Controls.Add(this.comboBox_HDD);
             this.tabPage_HDD.Controls.Add(this.label14);
-            this.tabPage_HDD.Location = new Point(4, 0x2d);
+            this.tabPage_HDD.Location = new Point(4, 45);
             this.tabPage_HDD.Name = "tabPage_HDD";
-            this.tabPage_HDD.Size = new Size(0x1c4, 0x37);
+            this.tabPage_HDD.Size = new Size(452, 55);
             this.tabPage_HDD.TabIndex = 5;
             this.tabPage_HDD.Text = "HDDアクセス状況";
             // 
             // comboBox_HDD
             // 
             this.comboBox_HDD.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.comboBox_HDD.Location = new Point(0x9c, 0x11);
+            this.comboBox_HDD.Location = new Point(156, 17);
             this.comboBox_HDD.MaxDropDownItems = 12;
             this.comboBox_HDD.Name = "comboBox_HDD";
             this.comboBox_HDD.Size = new Size(140, 20);
@@ -2168,9 +2167,9 @@ namespace KP
             this.label14.AutoSize = true;
             this.label14.BackColor = Color.FromArgb(224, 224, 224);
             this.label14.FlatStyle = FlatStyle.System;
-            this.label14.Location = new Point(0x12c, 0x15);
+            this.label14.Location = new Point(300, 21);
             this.label14.Name = "label14";
-            this.label14.Size = new Size(0x40, 12);
+            this.label14.Size = new Size(64, 12);
             this.label14.TabIndex = 3;
             this.label14.Text = "対象ドライブ";
             this.label14.TextAlign = ContentAlignment.MiddleLeft;
@@ -2180,16 +2179,16 @@ namespace KP
             this.tabPage_net.BackColor = Color.FromArgb(224, 224, 224);
             this.tabPage_net.Controls.Add(this.label28);
             this.tabPage_net.Controls.Add(this.comboBox_net);
-            this.tabPage_net.Location = new Point(4, 0x2d);
+            this.tabPage_net.Location = new Point(4, 45);
             this.tabPage_net.Name = "tabPage_net";
-            this.tabPage_net.Size = new Size(0x1c4, 0x37);
+            this.tabPage_net.Size = new Size(452, 55);
             this.tabPage_net.TabIndex = 7;
             this.tabPage_net.Text = "ネットアクセス状況";
             // 
             // comboBox_net
             // 
             this.comboBox_net.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.comboBox_net.Location = new Point(0x6a, 0x11);
+            this.comboBox_net.Location = new Point(106, 17);
             this.comboBox_net.MaxDropDownItems = 30;
             this.comboBox_net.Name = "comboBox_net";
             this.comboBox_net.Size = new Size(240, 20);
@@ -2201,9 +2200,9 @@ namespace KP
             this.tabPage_tokei.BackColor = Color.FromArgb(224, 224, 224);
             this.tabPage_tokei.Controls.Add(this.comboBox_tokei);
             this.tabPage_tokei.Controls.Add(this.label5);
-            this.tabPage_tokei.Location = new Point(4, 0x2d);
+            this.tabPage_tokei.Location = new Point(4, 45);
             this.tabPage_tokei.Name = "tabPage_tokei";
-            this.tabPage_tokei.Size = new Size(0x1c4, 0x37);
+            this.tabPage_tokei.Size = new Size(452, 55);
             this.tabPage_tokei.TabIndex = 1;
             this.tabPage_tokei.Text = "デジタル時計";
             // 
@@ -2212,9 +2211,9 @@ namespace KP
             this.label5.AutoSize = true;
             this.label5.BackColor = Color.FromArgb(224, 224, 224);
             this.label5.FlatStyle = FlatStyle.System;
-            this.label5.Location = new Point(350, 0x15);
+            this.label5.Location = new Point(350, 21);
             this.label5.Name = "label5";
-            this.label5.Size = new Size(0x35, 12);
+            this.label5.Size = new Size(53, 12);
             this.label5.TabIndex = 1;
             this.label5.Text = "表示形式";
             this.label5.TextAlign = ContentAlignment.MiddleLeft;
@@ -2223,9 +2222,9 @@ namespace KP
             // 
             this.tabPage_view.BackColor = Color.FromArgb(224, 224, 224);
             this.tabPage_view.Controls.Add(this.label15);
-            this.tabPage_view.Location = new Point(4, 0x2d);
+            this.tabPage_view.Location = new Point(4, 45);
             this.tabPage_view.Name = "tabPage_view";
-            this.tabPage_view.Size = new Size(0x1c4, 0x37);
+            this.tabPage_view.Size = new Size(452, 55);
             this.tabPage_view.TabIndex = 6;
             this.tabPage_view.Text = "FileView";
             // 
@@ -2233,9 +2232,9 @@ namespace KP
             // 
             this.label15.BackColor = Color.FromArgb(192, 255, 255);
             this.label15.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label15.Location = new Point(10, 0x11);
+            this.label15.Location = new Point(10, 17);
             this.label15.Name = "label15";
-            this.label15.Size = new Size(0x1b0, 20);
+            this.label15.Size = new Size(432, 20);
             this.label15.TabIndex = 0;
             this.label15.Text = "「ダブルクリック起動アプリ」で指定されたテキストファイルの中身を ToolTip 表示します。";
             this.label15.TextAlign = ContentAlignment.MiddleCenter;
@@ -2252,30 +2251,30 @@ namespace KP
             this.tabPage_URL.Controls.Add(this.comboBox_URL_interval);
             this.tabPage_URL.Controls.Add(this.label17);
             this.tabPage_URL.Controls.Add(this.label8);
-            this.tabPage_URL.Location = new Point(4, 0x2d);
+            this.tabPage_URL.Location = new Point(4, 45);
             this.tabPage_URL.Name = "tabPage_URL";
-            this.tabPage_URL.Size = new Size(0x1c4, 0x37);
+            this.tabPage_URL.Size = new Size(452, 55);
             this.tabPage_URL.TabIndex = 2;
             this.tabPage_URL.Text = "ミニWebブラウザ";
             // 
             // label27
             // 
-            this.label27.Location = new Point(0x151, 0x20);
+            this.label27.Location = new Point(337, 32);
             this.label27.Margin = new Padding(0);
             this.label27.Name = "label27";
-            this.label27.Size = new Size(0x38, 13);
+            this.label27.Size = new Size(56, 13);
             this.label27.TabIndex = 8;
             this.label27.Text = "拡大率[%]";
             this.label27.TextAlign = ContentAlignment.MiddleRight;
             // 
             // numericUpDown_ie_zoom
             // 
-            this.numericUpDown_ie_zoom.Location = new Point(0x18b, 30);
+            this.numericUpDown_ie_zoom.Location = new Point(395, 30);
             this.numericUpDown_ie_zoom.Margin = new Padding(0);
             this.numericUpDown_ie_zoom.Maximum = new decimal(new int[] { 500, 0, 0, 0 });
             this.numericUpDown_ie_zoom.Minimum = new decimal(new int[] { 20, 0, 0, 0 });
             this.numericUpDown_ie_zoom.Name = "numericUpDown_ie_zoom";
-            this.numericUpDown_ie_zoom.Size = new Size(0x2a, 0x13);
+            this.numericUpDown_ie_zoom.Size = new Size(42, 19);
             this.numericUpDown_ie_zoom.TabIndex = 7;
             this.numericUpDown_ie_zoom.TextAlign = HorizontalAlignment.Center;
             this.numericUpDown_ie_zoom.Value = new decimal(new int[] { 100, 0, 0, 0 });
@@ -2285,9 +2284,9 @@ namespace KP
             this.button_web_option.Enabled = false;
             this.button_web_option.FlatStyle = FlatStyle.System;
             this.button_web_option.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.button_web_option.Location = new Point(0x17a, 4);
+            this.button_web_option.Location = new Point(378, 4);
             this.button_web_option.Name = "button_web_option";
-            this.button_web_option.Size = new Size(0x3e, 0x15);
+            this.button_web_option.Size = new Size(62, 21);
             this.button_web_option.TabIndex = 3;
             this.button_web_option.Text = "判定条件";
             this.toolTip1.SetToolTip(this.button_web_option, "更新の判定条件を設定します");
@@ -2299,9 +2298,9 @@ namespace KP
             this.checkBox_ie_diff_app.AutoSize = true;
             this.checkBox_ie_diff_app.Enabled = false;
             this.checkBox_ie_diff_app.FlatStyle = FlatStyle.System;
-            this.checkBox_ie_diff_app.Location = new Point(0x108, 7);
+            this.checkBox_ie_diff_app.Location = new Point(264, 7);
             this.checkBox_ie_diff_app.Name = "checkBox_ie_diff_app";
-            this.checkBox_ie_diff_app.Size = new Size(0x73, 0x11);
+            this.checkBox_ie_diff_app.Size = new Size(115, 17);
             this.checkBox_ie_diff_app.TabIndex = 6;
             this.checkBox_ie_diff_app.Text = "アプリ起動＠更新";
             this.toolTip1.SetToolTip(this.checkBox_ie_diff_app, "更新を発見した場合、ダブルクリック起動アプリを実行します");
@@ -2312,9 +2311,9 @@ namespace KP
             this.textBox_URL.AllowDrop = true;
             this.textBox_URL.Anchor = ((AnchorStyles)((AnchorStyles.Top | AnchorStyles.Left) | AnchorStyles.Right));
             this.textBox_URL.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.textBox_URL.Location = new Point(0x20, 0x1d);
+            this.textBox_URL.Location = new Point(32, 29);
             this.textBox_URL.Name = "textBox_URL";
-            this.textBox_URL.Size = new Size(0x12b, 0x13);
+            this.textBox_URL.Size = new Size(299, 19);
             this.textBox_URL.TabIndex = 5;
             this.textBox_URL.DragDrop += new DragEventHandler(this.textBox_DragDrop);
             this.textBox_URL.DragEnter += new DragEventHandler(this.textBox_DragEnter);
@@ -2324,9 +2323,9 @@ namespace KP
             this.checkBox_ie_diff.AutoSize = true;
             this.checkBox_ie_diff.FlatStyle = FlatStyle.System;
             this.checkBox_ie_diff.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.checkBox_ie_diff.Location = new Point(0xb2, 7);
+            this.checkBox_ie_diff.Location = new Point(178, 7);
             this.checkBox_ie_diff.Name = "checkBox_ie_diff";
-            this.checkBox_ie_diff.Size = new Size(0x55, 0x11);
+            this.checkBox_ie_diff.Size = new Size(85, 17);
             this.checkBox_ie_diff.TabIndex = 2;
             this.checkBox_ie_diff.Text = "更新チェック";
             this.toolTip1.SetToolTip(this.checkBox_ie_diff, "Webページの表示/再表示で、更新を発見すると、メッセージボックスを表示します");
@@ -2338,9 +2337,9 @@ namespace KP
             this.comboBox_URL_interval.FlatStyle = FlatStyle.System;
             this.comboBox_URL_interval.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
             this.comboBox_URL_interval.Items.AddRange(new object[] { "", "3分", "5分", "10分", "20分", "30分", "毎正時" });
-            this.comboBox_URL_interval.Location = new Point(0x20, 5);
+            this.comboBox_URL_interval.Location = new Point(32, 5);
             this.comboBox_URL_interval.Name = "comboBox_URL_interval";
-            this.comboBox_URL_interval.Size = new Size(0x3e, 20);
+            this.comboBox_URL_interval.Size = new Size(62, 20);
             this.comboBox_URL_interval.TabIndex = 0;
             // 
             // label17
@@ -2349,9 +2348,9 @@ namespace KP
             this.label17.BackColor = Color.FromArgb(224, 224, 224);
             this.label17.FlatStyle = FlatStyle.System;
             this.label17.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label17.Location = new Point(0x62, 10);
+            this.label17.Location = new Point(98, 10);
             this.label17.Name = "label17";
-            this.label17.Size = new Size(0x41, 12);
+            this.label17.Size = new Size(65, 12);
             this.label17.TabIndex = 1;
             this.label17.Text = "再表示頻度";
             // 
@@ -2359,9 +2358,9 @@ namespace KP
             // 
             this.label8.AutoSize = true;
             this.label8.BackColor = Color.FromArgb(224, 224, 224);
-            this.label8.Location = new Point(4, 0x20);
+            this.label8.Location = new Point(4, 32);
             this.label8.Name = "label8";
-            this.label8.Size = new Size(0x1b, 12);
+            this.label8.Size = new Size(27, 12);
             this.label8.TabIndex = 4;
             this.label8.Text = "URL";
             // 
@@ -2383,9 +2382,9 @@ namespace KP
             this.groupBox2.Controls.Add(this.button_command_help);
             this.groupBox2.FlatStyle = FlatStyle.System;
             this.groupBox2.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.groupBox2.Location = new Point(8, 0x1f);
+            this.groupBox2.Location = new Point(8, 31);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new Size(0x1f6, 0x5b);
+            this.groupBox2.Size = new Size(502, 91);
             this.groupBox2.TabIndex = 3;
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "ダブルクリック起動アプリ";
@@ -2394,9 +2393,9 @@ namespace KP
             // 
             this.radioButton_win_size_hide.AutoSize = true;
             this.radioButton_win_size_hide.BackColor = Color.FromArgb(224, 224, 224);
-            this.radioButton_win_size_hide.Location = new Point(0x154, 0x44);
+            this.radioButton_win_size_hide.Location = new Point(340, 68);
             this.radioButton_win_size_hide.Name = "radioButton_win_size_hide";
-            this.radioButton_win_size_hide.Size = new Size(0x3b, 0x10);
+            this.radioButton_win_size_hide.Size = new Size(59, 16);
             this.radioButton_win_size_hide.TabIndex = 12;
             this.radioButton_win_size_hide.Text = "非表示";
             this.radioButton_win_size_hide.UseVisualStyleBackColor = false;
@@ -2405,9 +2404,9 @@ namespace KP
             // 
             this.radioButton_win_size_max.AutoSize = true;
             this.radioButton_win_size_max.BackColor = Color.FromArgb(224, 224, 224);
-            this.radioButton_win_size_max.Location = new Point(0x112, 0x44);
+            this.radioButton_win_size_max.Location = new Point(274, 68);
             this.radioButton_win_size_max.Name = "radioButton_win_size_max";
-            this.radioButton_win_size_max.Size = new Size(0x3b, 0x10);
+            this.radioButton_win_size_max.Size = new Size(59, 16);
             this.radioButton_win_size_max.TabIndex = 11;
             this.radioButton_win_size_max.Text = "最大化";
             this.radioButton_win_size_max.UseVisualStyleBackColor = false;
@@ -2416,9 +2415,9 @@ namespace KP
             // 
             this.radioButton_win_size_min.AutoSize = true;
             this.radioButton_win_size_min.BackColor = Color.FromArgb(224, 224, 224);
-            this.radioButton_win_size_min.Location = new Point(0xd0, 0x44);
+            this.radioButton_win_size_min.Location = new Point(208, 68);
             this.radioButton_win_size_min.Name = "radioButton_win_size_min";
-            this.radioButton_win_size_min.Size = new Size(0x3b, 0x10);
+            this.radioButton_win_size_min.Size = new Size(59, 16);
             this.radioButton_win_size_min.TabIndex = 10;
             this.radioButton_win_size_min.Text = "最小化";
             this.radioButton_win_size_min.UseVisualStyleBackColor = false;
@@ -2428,9 +2427,9 @@ namespace KP
             this.radioButton_win_size_normal.AutoSize = true;
             this.radioButton_win_size_normal.BackColor = Color.FromArgb(224, 224, 224);
             this.radioButton_win_size_normal.Checked = true;
-            this.radioButton_win_size_normal.Location = new Point(0x7e, 0x44);
+            this.radioButton_win_size_normal.Location = new Point(126, 68);
             this.radioButton_win_size_normal.Name = "radioButton_win_size_normal";
-            this.radioButton_win_size_normal.Size = new Size(0x4c, 0x10);
+            this.radioButton_win_size_normal.Size = new Size(76, 16);
             this.radioButton_win_size_normal.TabIndex = 9;
             this.radioButton_win_size_normal.TabStop = true;
             this.radioButton_win_size_normal.Text = "通常サイズ";
@@ -2440,9 +2439,9 @@ namespace KP
             // 
             this.textBox_app.AllowDrop = true;
             this.textBox_app.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.textBox_app.Location = new Point(0x3a, 0x11);
+            this.textBox_app.Location = new Point(58, 17);
             this.textBox_app.Name = "textBox_app";
-            this.textBox_app.Size = new Size(350, 0x13);
+            this.textBox_app.Size = new Size(350, 19);
             this.textBox_app.TabIndex = 1;
             this.textBox_app.TextChanged += new EventHandler(this.textBox_app_TextChanged);
             this.textBox_app.DragDrop += new DragEventHandler(this.textBox_DragDrop);
@@ -2452,9 +2451,9 @@ namespace KP
             // 
             this.textBox_app_arg.AllowDrop = true;
             this.textBox_app_arg.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.textBox_app_arg.Location = new Point(0x3a, 0x2a);
+            this.textBox_app_arg.Location = new Point(58, 42);
             this.textBox_app_arg.Name = "textBox_app_arg";
-            this.textBox_app_arg.Size = new Size(350, 0x13);
+            this.textBox_app_arg.Size = new Size(350, 19);
             this.textBox_app_arg.TabIndex = 5;
             this.textBox_app_arg.TextChanged += new EventHandler(this.textBox_app_arg_TextChanged);
             this.textBox_app_arg.DragDrop += new DragEventHandler(this.textBox_DragDrop);
@@ -2465,9 +2464,9 @@ namespace KP
             this.button_sound_play.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.button_sound_play.FlatStyle = FlatStyle.System;
             this.button_sound_play.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.button_sound_play.Location = new Point(0x1c8, 0x2a);
+            this.button_sound_play.Location = new Point(456, 42);
             this.button_sound_play.Name = "button_sound_play";
-            this.button_sound_play.Size = new Size(40, 0x15);
+            this.button_sound_play.Size = new Size(40, 21);
             this.button_sound_play.TabIndex = 7;
             this.button_sound_play.Text = "再生";
             this.button_sound_play.UseVisualStyleBackColor = false;
@@ -2479,9 +2478,9 @@ namespace KP
             this.button_app_arg_sel.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.button_app_arg_sel.FlatStyle = FlatStyle.System;
             this.button_app_arg_sel.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.button_app_arg_sel.Location = new Point(0x19c, 0x2a);
+            this.button_app_arg_sel.Location = new Point(412, 42);
             this.button_app_arg_sel.Name = "button_app_arg_sel";
-            this.button_app_arg_sel.Size = new Size(40, 0x15);
+            this.button_app_arg_sel.Size = new Size(40, 21);
             this.button_app_arg_sel.TabIndex = 6;
             this.button_app_arg_sel.Text = "参照";
             this.button_app_arg_sel.UseVisualStyleBackColor = false;
@@ -2492,9 +2491,9 @@ namespace KP
             this.button_app_sel.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.button_app_sel.FlatStyle = FlatStyle.System;
             this.button_app_sel.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.button_app_sel.Location = new Point(0x19c, 0x11);
+            this.button_app_sel.Location = new Point(412, 17);
             this.button_app_sel.Name = "button_app_sel";
-            this.button_app_sel.Size = new Size(40, 0x15);
+            this.button_app_sel.Size = new Size(40, 21);
             this.button_app_sel.TabIndex = 2;
             this.button_app_sel.Text = "参照";
             this.button_app_sel.UseVisualStyleBackColor = false;
@@ -2504,9 +2503,9 @@ namespace KP
             // 
             this.label_win_size.BackColor = Color.FromArgb(224, 224, 224);
             this.label_win_size.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label_win_size.Location = new Point(0x3a, 0x43);
+            this.label_win_size.Location = new Point(58, 67);
             this.label_win_size.Name = "label_win_size";
-            this.label_win_size.Size = new Size(350, 0x13);
+            this.label_win_size.Size = new Size(350, 19);
             this.label_win_size.TabIndex = 8;
             this.label_win_size.Text = "　ウィンドウ";
             this.label_win_size.TextAlign = ContentAlignment.MiddleLeft;
@@ -2515,9 +2514,9 @@ namespace KP
             // 
             this.label7.BackColor = Color.FromKnownColor(KnownColor.Control);
             this.label7.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.label7.Location = new Point(0x18, 0x2a);
+            this.label7.Location = new Point(24, 42);
             this.label7.Name = "label7";
-            this.label7.Size = new Size(0x20, 20);
+            this.label7.Size = new Size(32, 20);
             this.label7.TabIndex = 4;
             this.label7.Text = "引数";
             this.label7.TextAlign = ContentAlignment.MiddleCenter;
@@ -2526,9 +2525,9 @@ namespace KP
             // 
             this.button_command_help.FlatStyle = FlatStyle.System;
             this.button_command_help.Font = new Font("MS UI Gothic", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.button_command_help.Location = new Point(0x1c8, 0x11);
+            this.button_command_help.Location = new Point(456, 17);
             this.button_command_help.Name = "button_command_help";
-            this.button_command_help.Size = new Size(40, 0x15);
+            this.button_command_help.Size = new Size(40, 21);
             this.button_command_help.TabIndex = 3;
             this.button_command_help.Text = "HELP";
             this.button_command_help.Click += new EventHandler(this.button_command_help_Click);
@@ -2536,18 +2535,18 @@ namespace KP
             // textBox_group_name
             // 
             this.textBox_group_name.Font = new Font("ＭＳ ゴシック", 9f, FontStyle.Regular, GraphicsUnit.Point, 128);
-            this.textBox_group_name.Location = new Point(0xc4, 10);
+            this.textBox_group_name.Location = new Point(196, 10);
             this.textBox_group_name.Name = "textBox_group_name";
-            this.textBox_group_name.Size = new Size(0x90, 0x13);
+            this.textBox_group_name.Size = new Size(144, 19);
             this.textBox_group_name.TabIndex = 2;
             // 
             // button_apply
             // 
             this.button_apply.Anchor = AnchorStyles.Bottom;
             this.button_apply.FlatStyle = FlatStyle.System;
-            this.button_apply.Location = new Point(0xe5, 300);
+            this.button_apply.Location = new Point(229, 300);
             this.button_apply.Name = "button_apply";
-            this.button_apply.Size = new Size(0x4c, 0x17);
+            this.button_apply.Size = new Size(76, 23);
             this.button_apply.TabIndex = 3;
             this.button_apply.Text = "適 用";
             this.button_apply.Click += new EventHandler(this.button_apply_Click);
@@ -2563,9 +2562,9 @@ namespace KP
             // 
             this.button_OK.Anchor = AnchorStyles.Bottom;
             this.button_OK.FlatStyle = FlatStyle.System;
-            this.button_OK.Location = new Point(0x14d, 300);
+            this.button_OK.Location = new Point(333, 300);
             this.button_OK.Name = "button_OK";
-            this.button_OK.Size = new Size(0x4c, 0x17);
+            this.button_OK.Size = new Size(76, 23);
             this.button_OK.TabIndex = 0;
             this.button_OK.Text = "Ｏ Ｋ";
             this.button_OK.Click += new EventHandler(this.button_OK_Click);
@@ -2585,7 +2584,7 @@ namespace KP
             // Form3
             // 
             this.AutoScaleBaseSize = new Size(5, 12);
-            this.ClientSize = new Size(0x216, 0x14b);
+            this.ClientSize = new Size(534, 331);
             this.Controls.Add(this.button_apply);
             this.Controls.Add(this.tabControl1);
             this.Controls.Add(this.button_cancel);
