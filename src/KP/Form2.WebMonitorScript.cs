@@ -782,9 +782,9 @@ namespace KP
 					:(str2=="3")? ScrollBars.Both
 					: ScrollBars.None;
 				else if (str1 == "word_wrap") form6.textBox1.WordWrap =
-					(str2=="0")? (bool)false
-					:(str2=="1")? (bool)true
-					: (bool)true;
+					(str2=="0")? false
+					:(str2=="1")? true
+					: true;
 				else if (str1 == "font_size") {
 					try { form6.textBox1.Font = new Font(form6.textBox1.Font.FontFamily, float.Parse(str2)); }
 					catch {}

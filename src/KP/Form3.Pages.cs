@@ -347,8 +347,8 @@ namespace KP
 
 
                                 // Integer division truncates. A 333 px width at 50 % gives 166.
-                                int ww         = (int)src.Width  * mag / 100;
-                                int hh         = (int)src.Height * mag / 100;
+                                int ww         = src.Width  * mag / 100;
+                                int hh         = src.Height * mag / 100;
 
 
                                 if (!form2.icon_mode)

@@ -875,7 +875,7 @@ namespace KP
             {
                 // Rounds the label font to a whole point size, for example 11.25 becomes 11.
                 int fn = (int)(label1.Font.Size+0.5);
-                textBox1.Font = new System.Drawing.Font("ＭＳ ゴシック", (float)fn, label1.Font.Unit);
+                textBox1.Font = new System.Drawing.Font("ＭＳ ゴシック", fn, label1.Font.Unit);
                 // First collapses CRLF to LF, then turns every LF into CRLF. This way lone LF and
                 // CRLF both end as single CRLF breaks in the multiline TextBox.
                 textBox1.Text = label1.Text.Replace("\r\n", "\n").Replace("\n", "\r\n");
