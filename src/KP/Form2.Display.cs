@@ -494,20 +494,13 @@ namespace KP
 
         public Bitmap get_icon_from_file(string file_name, int mode)
         {
-            const int SHGFI_ICON = 0x100;
-            const int SHGFI_SMALLICON = 0x1;
-            const int SHGFI_LINKOVERLAY = 0x8000;
-
             Bitmap bitmap = null;
             SHFILEINFO shinfo = new SHFILEINFO();
-            string pszfileName = file_name;
-            int dwfileAttributes = 0;
-            int cbsizefileinfo = Marshal.SizeOf(shinfo);
-            int uflags = SHGFI_ICON;
+            uint uflags = SHGFI_ICON;
             // Mode 0 asks for the small icon, 1 for the default large icon, and any other value
             // for the icon with the shortcut arrow overlay.
-            uflags |= (mode == 1) ? 0 : (mode == 0) ? SHGFI_SMALLICON : SHGFI_LINKOVERLAY;
-            IntPtr intPtr = SHGetFileInfo(pszfileName, (uint)dwfileAttributes, ref shinfo, (uint)cbsizefileinfo, (uint)uflags);
+            uflags |= (mode == 1) ? SHGFI_LARGEICON : (mode == 0) ? SHGFI_SMALLICON : SHGFI_LINKOVERLAY;
+            IntPtr intPtr = SHGetFileInfo(file_name, 0, ref shinfo, (uint)Marshal.SizeOf(shinfo), uflags);
 
             // SHGetFileInfo returns zero on failure; the method then returns null, and the
             // caller's catch shows the not-found picture.

@@ -163,18 +163,15 @@ namespace KP
         private void webBrowser1_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             // Zoom is applied on every completed load while the rate is not 100, and once more
-            // when the rate has just changed (covering a change back to 100). The command ID and
-            // option values are passed to ExecWB as they stand.
+            // when the rate has just changed (covering a change back to 100).
             if (zoom_rate != 100 || zoom_rate_changed)
             {
                 SHDocVw.WebBrowser wb = (SHDocVw.WebBrowser)(this.webBrowser1.ActiveXInstance);
 
-                int commandID = 63;
-                int executionOption = 2;
-                object inZoom = (object)zoom_rate;
+                object inZoom = zoom_rate;
                 object outZoom = System.IntPtr.Zero;
 
-                ((SHDocVw.IWebBrowser2)wb).ExecWB((SHDocVw.OLECMDID)commandID, (SHDocVw.OLECMDEXECOPT)executionOption, ref inZoom, ref outZoom);
+                wb.ExecWB(SHDocVw.OLECMDID.OLECMDID_OPTICAL_ZOOM, SHDocVw.OLECMDEXECOPT.OLECMDEXECOPT_DONTPROMPTUSER, ref inZoom, ref outZoom);
 
 
                 if (zoom_rate_changed) zoom_rate_changed = false;
