@@ -53,10 +53,10 @@ namespace KP
 				base.Show();
 				// The position and size fields are filled again after Show, so they hold the
 				// bounds the window really got.
-				this.form3.numericUpDown_X.Value = (decimal)this.Left;
-				this.form3.numericUpDown_Y.Value = (decimal)this.Top;
-				this.form3.numericUpDown_W.Value = (decimal)this.Width;
-				this.form3.numericUpDown_H.Value = (decimal)this.Height;
+				this.form3.numericUpDown_X.Value = this.Left;
+				this.form3.numericUpDown_Y.Value = this.Top;
+				this.form3.numericUpDown_W.Value = this.Width;
+				this.form3.numericUpDown_H.Value = this.Height;
 				this.form3.Activate();
 			}
 			this.apply_ready = true;
@@ -126,23 +126,23 @@ namespace KP
 			this.fit_image();
 			this.form3.image_align = this.label1.ImageAlign;
 			this.form3.image_align_button_highlight(0);
-			this.form3.numericUpDown_W.Value = (decimal)this.Width;
-			this.form3.numericUpDown_H.Value = (decimal)this.Height;
-			this.form3.numericUpDown_mag.Value = (decimal)this.image_mag;
+			this.form3.numericUpDown_W.Value = this.Width;
+			this.form3.numericUpDown_H.Value = this.Height;
+			this.form3.numericUpDown_mag.Value = this.image_mag;
 			if (!this.check_bound(this.Left, this.Top, this.Width, this.Height))
 			{
 				this.set_center_this();
-				this.form3.numericUpDown_X.Value = (decimal)this.Left;
-				this.form3.numericUpDown_Y.Value = (decimal)this.Top;
+				this.form3.numericUpDown_X.Value = this.Left;
+				this.form3.numericUpDown_Y.Value = this.Top;
 			}
 		}
 
 		public void form3_button_fit_image_inv()
 		{
 			this.fit_image_inv();
-			this.form3.numericUpDown_W.Value = (decimal)this.Width;
-			this.form3.numericUpDown_H.Value = (decimal)this.Height;
-			this.form3.numericUpDown_mag.Value = (decimal)this.image_mag;
+			this.form3.numericUpDown_W.Value = this.Width;
+			this.form3.numericUpDown_H.Value = this.Height;
+			this.form3.numericUpDown_mag.Value = this.image_mag;
 		}
 
 		/// <summary>
@@ -181,11 +181,11 @@ namespace KP
 			form3.checkBox_image_icon.Checked = this.image_icon;
 			form3.comboBox_image_icon_type.Text = this.image_icon_type;
 			form3.comboBox_image_interval.Text = this.image_interval;
-			form3.numericUpDown_mag.Value = (decimal)this.image_mag;
-			form3.numericUpDown_X.Value = (decimal)this.Left;
-			form3.numericUpDown_Y.Value = (decimal)this.Top;
-			form3.numericUpDown_W.Value = (decimal)this.Width;
-			form3.numericUpDown_H.Value = (decimal)this.Height;
+			form3.numericUpDown_mag.Value = this.image_mag;
+			form3.numericUpDown_X.Value = this.Left;
+			form3.numericUpDown_Y.Value = this.Top;
+			form3.numericUpDown_W.Value = this.Width;
+			form3.numericUpDown_H.Value = this.Height;
 			form3.textBox_app.Text = this.app;
 			form3.textBox_app_arg.Text = this.app_arg;
 			if (this.app_win == "min")
@@ -423,8 +423,8 @@ namespace KP
 				this.fit_text_win(1);
 			}
 			// The size fields are written back so the dialog matches the size after any fitting.
-			form3.numericUpDown_W.Value = (decimal)this.Width;
-			form3.numericUpDown_H.Value = (decimal)this.Height;
+			form3.numericUpDown_W.Value = this.Width;
+			form3.numericUpDown_H.Value = this.Height;
 			if (this.back_toumei)
 			{
 				this.label1.BackColor = this.label1_back_color_toumei();
@@ -775,34 +775,34 @@ namespace KP
 		public void label1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
 		{
 			// Empty link data means the link text itself is the target.
-			string text = (string)e.Link.LinkData;
-			string text2 = "";
-			if (text == "")
+			string target = (string)e.Link.LinkData;
+			string program = "";
+			if (target == "")
 			{
-				text = ((LinkLabel)sender).Text.Substring(e.Link.Start, e.Link.Length);
+				target = ((LinkLabel)sender).Text.Substring(e.Link.Start, e.Link.Length);
 			}
-			Match match = Regex.Match(text, "^\"(.+)\"$");
+			Match match = Regex.Match(target, "^\"(.+)\"$");
 			if (match.Success)
 			{
-				text = match.Groups[1].Value;
+				target = match.Groups[1].Value;
 			}
 			// Text such as C:\tool.exe/args is split at the first slash after a drive path: the
 			// part before it is the program, the rest its arguments.
-			match = Regex.Match(text, "^([a-zA-Z]\\:\\\\.+?)\\/(.*)");
+			match = Regex.Match(target, "^([a-zA-Z]\\:\\\\.+?)\\/(.*)");
 			if (match.Success)
 			{
-				text2 = match.Groups[1].Value;
-				text = match.Groups[2].Value;
+				program = match.Groups[1].Value;
+				target = match.Groups[2].Value;
 			}
 			Process process = new Process();
-			if (text2 == "")
+			if (program == "")
 			{
-				process.StartInfo.FileName = text;
+				process.StartInfo.FileName = target;
 			}
 			else
 			{
-				process.StartInfo.FileName = text2;
-				process.StartInfo.Arguments = text;
+				process.StartInfo.FileName = program;
+				process.StartInfo.Arguments = target;
 			}
 			// A target with a drive path runs in its own folder. If the folder cannot be worked
 			// out, the default working folder is kept.
@@ -823,13 +823,10 @@ namespace KP
 			}
 			catch
 			{
-				MessageBox.Show(string.Concat(new string[]
-				{
-					"エラー！ リンク先が NG です。\n\n",
-					(text2 == "") ? "" : (text2 + "　　\n"),
-					text,
-					"　　"
-				}), "小窓プロジェクト", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show("エラー！ リンク先が NG です。\n\n" +
+					((program == "") ? "" : (program + "　　\n")) +
+					target +
+					"　　", "小窓プロジェクト", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			}
 			try
 			{
@@ -972,13 +969,8 @@ namespace KP
 						}
 						return;
 					}
-					MessageBox.Show(string.Concat(new string[]
-					{
-						"登録されたアプリは、未定義の内蔵コマンドです！\n\n",
-						app,
-						"\n",
-						app_arg
-					}), "小窓プロジェクト", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show("登録されたアプリは、未定義の内蔵コマンドです！\n\n" +
+						app + "\n" + app_arg, "小窓プロジェクト", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 			}
 			else if (app.StartsWith("http://") || app.StartsWith("https://"))
@@ -986,12 +978,11 @@ namespace KP
 				try
 				{
 					Process process = new Process();
-					// URL_Browser 0 opens the address in iexplore.exe. URL_Browser 1 opens the
+					// Browser_IE opens the address in iexplore.exe. Browser_normal opens the
 					// address itself, leaving the choice to the shell's default handler.
-					int urlBrowser = Form1.URL_Browser;
-					if (urlBrowser != 0)
+					if (Form1.URL_Browser != Form1.Browser_IE)
 					{
-						if (urlBrowser == 1)
+						if (Form1.URL_Browser == Form1.Browser_normal)
 						{
 							process.StartInfo.FileName = app;
 						}
@@ -1012,31 +1003,26 @@ namespace KP
 			}
 			else
 			{
-				Process process2 = new Process();
+				Process process = new Process();
 				// Surrounding quotes are removed from the program name, and a wildcard in it
 				// resolves to the newest matching file.
-				process2.StartInfo.FileName = this.get_newest_file_name(this.cut_quotation(app));
-				process2.StartInfo.Arguments = this.get_newest_file_name(app_arg);
-				process2.StartInfo.WindowStyle = ((app_win == "min") ? ProcessWindowStyle.Minimized : ((app_win == "max") ? ProcessWindowStyle.Maximized : ((app_win == "hide") ? ProcessWindowStyle.Hidden : ProcessWindowStyle.Normal)));
-				process2.StartInfo.WorkingDirectory = this.str_get_path_name(this.cut_quotation(app));
+				process.StartInfo.FileName = this.get_newest_file_name(this.cut_quotation(app));
+				process.StartInfo.Arguments = this.get_newest_file_name(app_arg);
+				process.StartInfo.WindowStyle = ((app_win == "min") ? ProcessWindowStyle.Minimized : ((app_win == "max") ? ProcessWindowStyle.Maximized : ((app_win == "hide") ? ProcessWindowStyle.Hidden : ProcessWindowStyle.Normal)));
+				process.StartInfo.WorkingDirectory = this.str_get_path_name(this.cut_quotation(app));
 				base.Cursor = Cursors.AppStarting;
 				try
 				{
-					process2.Start();
+					process.Start();
 				}
 				catch
 				{
-					MessageBox.Show(string.Concat(new string[]
-					{
-						"アプリの指定が、不正です！　　\n\n",
-						app,
-						"\n",
-						app_arg
-					}), "小窓プロジェクト", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show("アプリの指定が、不正です！　　\n\n" +
+						app + "\n" + app_arg, "小窓プロジェクト", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 				try
 				{
-					while (!process2.WaitForInputIdle(100))
+					while (!process.WaitForInputIdle(100))
 					{
 						Application.DoEvents();
 					}
@@ -1067,34 +1053,34 @@ namespace KP
 		private string get_newest_file_name(string str)
 		{
 			Match match = Regex.Match(str, "(.+[\\\\/])(.*)");
-			string text = match.Success ? match.Groups[1].Value : "";
-			string text2 = match.Success ? match.Groups[2].Value : str;
-			if (text2.IndexOf("*") == -1)
+			string folder = match.Success ? match.Groups[1].Value : "";
+			string file_name = match.Success ? match.Groups[2].Value : str;
+			if (file_name.IndexOf("*") == -1)
 			{
 				return str;
 			}
-			string text3 = text2.Replace(".", "\\.");
-			text3 = text3.Replace("*", ".*");
-			text3 = "^" + text3 + "$";
+			string pattern = file_name.Replace(".", "\\.");
+			pattern = pattern.Replace("*", ".*");
+			pattern = "^" + pattern + "$";
 			string result = "";
 			DateTime t = DateTime.MinValue;
 			try
 			{
-				DirectoryInfo directoryInfo = new DirectoryInfo(text);
+				DirectoryInfo directoryInfo = new DirectoryInfo(folder);
 				foreach (FileInfo fileInfo in directoryInfo.GetFiles())
 				{
-					if (Regex.Match(fileInfo.Name, text3).Success && t < fileInfo.LastWriteTime)
+					if (Regex.Match(fileInfo.Name, pattern).Success && t < fileInfo.LastWriteTime)
 					{
 						t = fileInfo.LastWriteTime;
 						result = fileInfo.Name;
 					}
 				}
-				text2 = result;
+				file_name = result;
 			}
 			catch
 			{
 			}
-			return text + text2;
+			return folder + file_name;
 		}
 
 		private string str_get_path_name(string str)
