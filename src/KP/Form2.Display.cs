@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.IO;
@@ -1010,27 +1011,27 @@ namespace KP
         private string get_image_ext(string format)
         {
             string r = "xxx";
-            if (format.IndexOf("b96b3cab-0728-11d3-9d7b-0000f81ef32e") != -1)
+            if (format.IndexOf(ImageFormat.Bmp.Guid.ToString()) != -1)
             {
                 r = "bmp";
             }
-            else if (format.IndexOf("b96b3cb0-0728-11d3-9d7b-0000f81ef32e") != -1)
+            else if (format.IndexOf(ImageFormat.Gif.Guid.ToString()) != -1)
             {
                 r = "gif";
             }
-            else if (format.IndexOf("b96b3caf-0728-11d3-9d7b-0000f81ef32e") != -1)
+            else if (format.IndexOf(ImageFormat.Png.Guid.ToString()) != -1)
             {
                 r = "png";
             }
-            else if (format.IndexOf("b96b3cae-0728-11d3-9d7b-0000f81ef32e") != -1)
+            else if (format.IndexOf(ImageFormat.Jpeg.Guid.ToString()) != -1)
             {
                 r = "jpg";
             }
-            else if (format.IndexOf("b96b3cb1-0728-11d3-9d7b-0000f81ef32e") != -1)
+            else if (format.IndexOf(ImageFormat.Tiff.Guid.ToString()) != -1)
             {
                 r = "tif";
             }
-            else if (format.IndexOf("b96b3cb5-0728-11d3-9d7b-0000f81ef32e") != -1)
+            else if (format.IndexOf(ImageFormat.Icon.Guid.ToString()) != -1)
             {
                 r = "ico";
             }
