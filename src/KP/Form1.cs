@@ -1034,7 +1034,6 @@ namespace KP
 			int val = 0;
 			string enc = "0123456789abcdef";
 			for(int i=0; i<x.Length; i++){
-				char ch = x[i];
 				int pos = enc.IndexOf(x[i]);
 				val = val*16 + pos;
 			}
