@@ -22,7 +22,7 @@ namespace KP
                 form_help.Width = Width;
                 int menu_height = form2.get_offset_top(this.Location);
                 // Fills the space above this dialog and below the menu, but is never shorter than
-                // 160 px; line 30 then keeps it from overlapping the menu.
+                // 160 px; the check below then keeps it from overlapping the menu.
                 form_help.Height = Math.Max(Top - menu_height, 160);
                 form_help.Left = Left;
                 form_help.Top = Top - form_help.Height;
